@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class BL_DeadTime : MonoBehaviour
+{
+    public float deadTime;
+
+    public BL_DeadTime()
+    {
+    }
+
+    // Use this for initialization
+    void Awake()
+    {
+        GameObject victim = this.gameObject;
+        float timeout = this.deadTime;
+
+        // Delay is in seconds after Awake. Zero removes the object at the end of this frame.
+        UnityEngine.Object.Destroy(victim, timeout);
+    }
+}

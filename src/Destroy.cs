@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Destroy : MonoBehaviour
+{
+  public GameObject FTPList;
+  public Destroy()
+  {
+  }
+  public virtual void Start()
+  {
+  }
+  public virtual void Update()
+  {
+    // Unity's overloaded == also reports a destroyed object as null, so this removes the object
+    // the frame after FTPList is destroyed.
+    if ((UnityEngine.Object)this.FTPList == (UnityEngine.Object)null)
+      UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+  }
+  public virtual void Main()
+  {
+  }
+}

@@ -1,0 +1,54 @@
+using System;
+using UnityEngine;
+[System.Serializable]
+public class RNDBattle : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.GameObject A;
+	public UnityEngine.GameObject B;
+	public RNDBattle()
+	{
+	}
+	public virtual void Start()
+	{
+		// Integer Range excludes its maximum, so this is a fair coin flip deciding whether A or B
+		// sits at z 70.
+		if ((UnityEngine.Random.Range(0, 2) == 0))
+		{
+			int b = 70;
+			UnityEngine.Vector3 c = A.transform.localPosition;
+			c.z = b;
+			A.transform.localPosition = c;
+			int d = -70;
+			UnityEngine.Vector3 g = B.transform.localPosition;
+			g.z = d;
+			B.transform.localPosition = g;
+			// Each side is then nudged by x in -90..89 and z in -30..29 along its own local axes,
+			// since Translate defaults to Space.Self.
+			A.transform.Translate((new UnityEngine.Vector3((float)UnityEngine.Random.Range(-90, 90), (float)0, (float)UnityEngine.Random.Range(-30, 30)))
+				);
+			B.transform.Translate((new UnityEngine.Vector3((float)UnityEngine.Random.Range(-90, 90), (float)0, (float)UnityEngine.Random.Range(-30, 30)))
+				);
+		}
+		else
+		{
+			int i = -70;
+			UnityEngine.Vector3 r = A.transform.localPosition;
+			r.z = i;
+			A.transform.localPosition = r;
+			int s = 70;
+			UnityEngine.Vector3 x = B.transform.localPosition;
+			x.z = s;
+			B.transform.localPosition = x;
+			B.transform.Translate((new UnityEngine.Vector3((float)UnityEngine.Random.Range(-90, 90), (float)0, (float)UnityEngine.Random.Range(-30, 30)))
+				);
+			A.transform.Translate((new UnityEngine.Vector3((float)UnityEngine.Random.Range(-90, 90), (float)0, (float)UnityEngine.Random.Range(-30, 30)))
+				);
+		}
+	}
+	public virtual void Update()
+	{
+	}
+	public virtual void Main()
+	{
+	}
+}
