@@ -55,6 +55,23 @@ public class BorraNoCOl1 : MonoBehaviour
             {
                 owner = self_;
             }
+
+            public override bool MoveNext()
+            {
+                switch (_state)
+                {
+                    default:
+                        return Yield(2, new UnityEngine.WaitForSeconds(258f));
+                    case 2:
+                        if (!owner.Toc)
+                            UnityEngine.Object.Destroy(owner.gameObject);
+                        YieldDefault(1);
+                        break;
+                    case 1:
+                        break;
+                }
+                return false;
+            }
         }
     }
 }

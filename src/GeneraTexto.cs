@@ -32,10 +32,10 @@ public class GeneraTexto : MonoBehaviour
 	/// whole log is rewritten to Chat1.txt.
 	/// </summary>
 	public void AddText(){
- if(Nuevotext.GetComponent<InputField>().text == "")return;
+ if(Nuevotext.GetComponent<UnityEngine.UI.InputField>().text == "")return;
 		INICIO.ChatSube = true;
-		INICIO.TextoChat = INICIO.TextoChat+"\n"+"\n" + INICIO.MiPlayerON+":\n" + Nuevotext.GetComponent<InputField>().text; 
-			Nuevotext.GetComponent<InputField>().text = "";
+		INICIO.TextoChat = INICIO.TextoChat+"\n"+"\n" + INICIO.MiPlayerON+":\n" + Nuevotext.GetComponent<UnityEngine.UI.InputField>().text; 
+			Nuevotext.GetComponent<UnityEngine.UI.InputField>().text = "";
 				// Throws if the Pmaore1 folder does not exist yet.
 				File.WriteAllText(Application.persistentDataPath +"/Pmaore1/Chat1.txt", INICIO.TextoChat);
 				Activa.GetComponent<TextMesh>().text = "OK";

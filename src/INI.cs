@@ -60,7 +60,7 @@ public class INI : MonoBehaviour
 	public virtual void Update()
 	{
 		// MiPuntosON is replaced by a random number every frame.
-		MiPuntosON = RuntimeServices.op_Addition(Random.Range(0, 1231233), string.Empty);
+		MiPuntosON = RuntimeServices.op_Addition(UnityEngine.Random.Range(0, 1231233), string.Empty);
 	}
 
 	public virtual void Uptated()

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using UnityScript.Lang;
 
 /// <summary>
 /// Attach to a GameObject that carries a UI Text. The Spanish wording is chosen by the GameObject's
