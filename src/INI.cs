@@ -65,19 +65,22 @@ public class INI : MonoBehaviour
 
 	public virtual void Uptated()
 	{
+		// The typed name becomes the player's name, stored where the menu reads it.
+		INICIO.MiPlayerON = (string)MiPlayerON;
+		PlayerPrefs.SetString("INICIO.MiPlayerON", INICIO.MiPlayerON);
 		Application.LoadLevel("1");
 	}
 
 	/// <summary>
-	/// Clears the stored player and its save file, then returns to scene "0"; the file is deleted
-	/// first because Directory.Delete without recursion fails on a non-empty directory.
+	/// Clears the stored player and its save folder with every file in it, then returns to scene
+	/// "0".
 	/// </summary>
 	public virtual void Reset()
 	{
 		MiPlayerON = null;
 		MiPuntosON = "0";
 		File.Delete(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1/Pmaore1.sys"));
-		Directory.Delete(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1"));
+		Directory.Delete(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1"), true);
 		Application.LoadLevel("0");
 	}
 

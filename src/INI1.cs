@@ -62,10 +62,9 @@ public class INI1 : MonoBehaviour {
 	public void Reset () {
 		INI.MiPlayerON = null;
 		INI.MiPuntosON = "0";
-		// The file is deleted before its folder because Directory.Delete without the recursive
-		// flag throws on a non-empty folder.
+		// The folder goes with every file in it.
 		System.IO.File.Delete((Application.persistentDataPath + "/Pmaore1/Pmaore1.sys"));
-		System.IO.Directory.Delete((Application.persistentDataPath + "/Pmaore1"));
+		System.IO.Directory.Delete((Application.persistentDataPath + "/Pmaore1"), true);
 		// Scene "0" loads only if both deletes succeeded, since either one throws if its target is
 		// missing.
 		Application.LoadLevel("0");

@@ -5,8 +5,10 @@ public class LoadRank : MonoBehaviour {
 	public LoadRank() {
 	}
 	public void Start () {
-		// File.Delete does nothing when the file is absent, so scene "2" still loads.
-		System.IO.File.Delete((Application.persistentDataPath + "/Raore2/maore2.sys"));
+		// The file is only deleted when it is there (a fresh install has no Raore2 folder), so
+		// scene "2" still loads.
+		if (System.IO.File.Exists(Application.persistentDataPath + "/Raore2/maore2.sys"))
+			System.IO.File.Delete((Application.persistentDataPath + "/Raore2/maore2.sys"));
 		Application.LoadLevel("2");
 	}
 }
