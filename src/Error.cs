@@ -5,7 +5,7 @@ using System.Collections;
 
 /// <summary>
 /// Shows ERROR once each time INICIO.ERROR is raised. Clearing the flag keeps the panel from being
-/// re-shown every frame, and CARG is cleared as well.
+/// re-shown every frame, and Carg (the loading sign) is cleared as well.
 /// </summary>
 [System.Serializable]
 public class Error1 : MonoBehaviour
@@ -24,7 +24,7 @@ public class Error1 : MonoBehaviour
 		if (INICIO.ERROR == flag)
 		{
 			INICIO.ERROR = false;
-			INICIO.CARG = false;
+			INICIO.Carg = false;
 			ERROR.SetActive(true);
 		}
 	}

@@ -77,7 +77,7 @@ public class GeneraText : MonoBehaviour
 		 
 	}
 	public void Atack(){
-		INICIO.CARG = true;
+		INICIO.Carg = true;
 		// Rival key in the form {name@score$pos}&, for example {Ana@1200$3}&. It is used both as
 		// the URL suffix and as the local file name.
 		INICIO.USER = "{"+""+playtext.GetComponent<Text>().text + "@"+scoretext.GetComponent<Text>().text + "$"+ pos+"}&";			
@@ -95,9 +95,9 @@ public class GeneraText : MonoBehaviour
 				Ruta = Path.Combine(Application.persistentDataPath, "Pmaore1/"); 
 				// Refuses any name that would resolve outside the Pmaore1 folder, for example one
 				// containing "../".
-				if(!EstaDentroDe(Ruta, Ruta + User)) { INICIO.CARG = false; INICIO.ERROR = true; yield break;}
+				if(!EstaDentroDe(Ruta, Ruta + User)) { INICIO.Carg = false; INICIO.ERROR = true; yield break;}
 				File.WriteAllText(Ruta + User, www.text); 
-						 INICIO.CARG = false;   
+						 INICIO.Carg = false;   
 						string[] FileTxt = File.ReadAllLines(Ruta+User);					
 						// The downloaded file must have the rival's name on line 87 (index 86). If
 						// it has fewer lines, this throws an IndexOutOfRangeException.

@@ -11,9 +11,9 @@ public class LimpiaCol1 : UnityEngine.MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		// Object a is shown only while INICIO.CARG is true, and this is rechecked every frame.
+		// Object a is shown only while INICIO.Carg is true, and this is rechecked every frame.
 		bool activo = true;
-		if (INICIO.CARG == activo)
+		if (INICIO.Carg == activo)
 		{
 			a.SetActive(true);
 		}

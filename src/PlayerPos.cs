@@ -103,7 +103,7 @@ public class PlayerPos : MonoBehaviour
 	
 	public void Atack()
 	{
-		INICIO.CARG = true ;
+		INICIO.Carg = true ;
 		// The user key is the shown name prefixed with "{"; the same key names the downloaded
 		// files.
 		INICIO.USER = "{" + playtext.GetComponent<Text>().text;
@@ -126,7 +126,7 @@ public class PlayerPos : MonoBehaviour
 		Ruta = Path.Combine (Application.persistentDataPath,"Pmaore1/");
 		// Both file names must resolve inside Ruta; otherwise loading stops and INICIO.ERROR is
 		// set before anything is written.
-		if (!DentroDeRuta(User+"@") || !DentroDeRuta(User)) {INICIO.CARG = false ; INICIO.ERROR = true ; yield break ;}
+		if (!DentroDeRuta(User+"@") || !DentroDeRuta(User)) {INICIO.Carg = false ; INICIO.ERROR = true ; yield break ;}
 		File.WriteAllText (Ruta+User+"@", (www.text));
 		string[] FileTxt2 = File.ReadAllLines(Ruta+User+"@");
 		
@@ -134,7 +134,7 @@ public class PlayerPos : MonoBehaviour
 		www=new WWW("http://www.game-server.example/EAW3Players/"+User);
 		yield return www;
 		File.WriteAllText (Ruta+User, (www.text));
-		INICIO.CARG = false ;
+		INICIO.Carg = false ;
 		
 		
 		
@@ -169,7 +169,7 @@ public class PlayerPos : MonoBehaviour
 	
 	public void Ojo()
 	{
-		INICIO.CARG = true ;
+		INICIO.Carg = true ;
 		INICIO.USER = "{" + playtext.GetComponent<Text>().text;
 		User = INICIO.USER;
 		StartCoroutine(Ojosw());
@@ -184,9 +184,9 @@ public class PlayerPos : MonoBehaviour
 		www=new WWW("http://www.game-server.example/EAW3Players/"+User);
 		yield return www;
 		Ruta = Path.Combine (Application.persistentDataPath,"Pmaore1/");
-		if (!DentroDeRuta(User)) {INICIO.CARG = false ; INICIO.ERROR = true ; yield break ;}
+		if (!DentroDeRuta(User)) {INICIO.Carg = false ; INICIO.ERROR = true ; yield break ;}
 		File.WriteAllText (Ruta+User, (www.text));
-		INICIO.CARG = false ;
+		INICIO.Carg = false ;
 		
 		
 		
