@@ -3,7 +3,8 @@
 // One frame: time advances by Step x Time.timeScale; new components get Awake, then Start (an
 // IEnumerator Start runs as a coroutine) before their first Update; active behaviours get Update;
 // coroutines step; enabled NavMeshAgents move toward their destination; delayed destroys and scene
-// drops take effect; PlayerPrefs are written if changed. Touches, keys, axes and the mouse are set
+// drops take effect; PlayerPrefs are written if changed. An exception in a script is written to
+// standard error and stops only that call or coroutine, as in Unity. Touches, keys, axes and the mouse are set
 // here by the host's part and read through Input. Application.Quit and OpenURL are recorded here.
 using System;
 using System.Collections;
@@ -139,8 +140,19 @@ namespace UnityEngine
         {
             Type[] types = Array.ConvertAll(args, a => a.GetType());
             MethodInfo m = c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, types, null);
-            return m == null ? null : m.Invoke(c, args);
+            try
+            {
+                return m == null ? null : m.Invoke(c, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                Log(e.InnerException);
+                return null;
+            }
         }
+
+        /// <summary>As Unity's console: an exception in one script is logged and the frame goes on.</summary>
+        static void Log(Exception e) { Console.Error.WriteLine(e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace); }
 
         static bool Ready(Coroutine co)
         {
@@ -158,7 +170,17 @@ namespace UnityEngine
             while (co.stack.Count > 0)
             {
                 IEnumerator top = co.stack.Peek();
-                if (!top.MoveNext())
+                bool more;
+                try
+                {
+                    more = top.MoveNext();
+                }
+                catch (Exception e)
+                {
+                    Log(e);
+                    break;
+                }
+                if (!more)
                 {
                     co.stack.Pop();
                     continue;
