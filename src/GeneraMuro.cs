@@ -31,10 +31,9 @@ public class GeneraMuro : MonoBehaviour
     public virtual void dege() {
         bool ux = true;
         if (((INICIO.MurOnGEN == ux) && (INICIO.MUROS[ID] == 1)) && (Label == string.Empty)) {
-            // Slot goes 1 to 2 and the shared flag clears before spawning, so only one spot
-            // consumes each raised flag per frame order.
+            // Slot goes 1 to 2 before spawning, so each spot builds its wall once while the
+            // shared flag stays raised for every other pending spot.
             INICIO.MUROS[ID] = 2;
-            INICIO.MurOnGEN = false;
             GameObject b = UnityEngine.Object.Instantiate<GameObject>(Objetivo, gameObject.transform.position, rot);
             // Instantiate appends "(Clone)" to the prefab name, so this matches prefabs named
             // "Muro 46" and "Muro 22".
@@ -61,7 +60,6 @@ public class GeneraMuro : MonoBehaviour
             if ((degene == ux) && (INICIO.MUROSene[ID] == 1)) {
                 if (Label == "MuroEne") {
                     INICIO.MUROSene[ID] = 2;
-                    degene = false;
                     GameObject c = UnityEngine.Object.Instantiate<GameObject>(Objetivo, gameObject.transform.position, rot);
                     if ((c.name == "Muro 46(Clone)") || (c.name == "Muro 22(Clone)")) {
                         float s = -0.41f;

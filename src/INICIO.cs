@@ -1118,7 +1118,8 @@ ObjetivoRecursos4 = new UnityEngine.GameObject[Denominacion + 50];
 // WaitForSeconds also lets at least one frame pass, so objects created during this first frame
 // exist before Analisis searches by tag.
 yield return new UnityEngine.WaitForSeconds(0.1f);
-GeneraMuro.deg = false;
+// Asks the enemy wall spots for every wall LecturaUser reads as 1 in MUROSene.
+GeneraMuro.degene = true;
 StartCoroutine(Analisis());
 StartCoroutine(Lect());
 // Assigned after Analisis has started; Ciudad and MissionOKs set Denominacion to 0, so the next
@@ -1381,11 +1382,11 @@ while (its2 < ((System.Array)ObjetivoRecursos3).Length)
 	its2++;
 }
 }
-// The end flags tell other code the scan is done: START is raised, AnalizaPlayers asks for the
+// The end flags tell other code the scan is done: START is raised, AnalisisPlay asks Update for the
 // player pass, and Reset is cleared so Update does not run again right away.
 Reseteo = false;
 analizando = false;
-AnalizaPlayers = true;
+AnalisisPlay = true;
 Reset = false;
 START = true;
     }

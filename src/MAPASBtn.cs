@@ -439,7 +439,7 @@ public class MAPASBtn : UnityEngine.MonoBehaviour
 		INICIO.ENEMIGOS = 1;
 		INICIO.Refuerzos = false;
 		INICIO.Carg = true;
-		casta = "Escena50";
+		casta = "Escena60";
 		this.StartCoroutine(this.castar());
     }
 	public virtual void Mapa51()
@@ -519,7 +519,7 @@ public class MAPASBtn : UnityEngine.MonoBehaviour
 		INICIO.ENEMIGOS = 1;
 		INICIO.Refuerzos = false;
 		INICIO.Carg = true;
-		casta = "Escena50";
+		casta = "Escena60";
 		this.StartCoroutine(this.castar());
     }
 	public virtual void Mapa61()

@@ -285,7 +285,7 @@ public class PuntoControlS : UnityEngine.MonoBehaviour
 		{
 			// With the folder present, the load counts as complete: the attack and upload objects
 			// are switched on if assigned, and Carg is set.
-			INICIO.MurOn = true;
+			INICIO.MurOnGEN = true;
 			if ((Ataques != null))
 			{
 				this.Ataques.SetActive(true);

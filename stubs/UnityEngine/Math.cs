@@ -84,6 +84,12 @@ namespace UnityEngine
             return v + q.w * t + Vector3.Cross(u, t);
         }
 
+        public static Quaternion Normalize(Quaternion q)
+        {
+            float m = (float)Math.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
+            return m < 1e-6f ? identity : new Quaternion(q.x / m, q.y / m, q.z / m, q.w / m);
+        }
+
         public static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
 
         public static Quaternion AngleAxis(float angle, Vector3 axis)

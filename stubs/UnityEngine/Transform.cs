@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (not Unity's code): a transform with a parent, children, a local
 // position, rotation and scale; the world position and rotation follow the parent's (scale is kept
-// per object and not passed down).
+// per object and not passed down). A rotation is normalised when it is set, as Unity does.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -40,7 +40,11 @@ namespace UnityEngine
         public Quaternion rotation
         {
             get { return parentTransform == null ? localRotation : parentTransform.rotation * localRotation; }
-            set { localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
+            set
+            {
+                value = Quaternion.Normalize(value);
+                localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value;
+            }
         }
 
         public Vector3 eulerAngles
