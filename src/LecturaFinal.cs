@@ -55,7 +55,7 @@ public class LecturaFinal : MonoBehaviour
 			+ "\n" + INICIO.NAlm + "\n" + INICIO.TORRE1 + "\n" + INICIO.TORRE2 + "\n" + INICIO.TORRE3
 			+ "\n" + INICIO.TOWER + "\n" + INICIO.Abandonos2 + "\n" + INICIO.MiPlayerON + "\n" + INICIO.Puntos
 			+ "\n" + INICIO.FLAG + "\n" + INICIO.Magic + "\n" + INICIO.GuerreroX + "\n" + INICIO.BARRACAS
-			+ "\n" + INICIO.TORRE4 + "\n" + INICIO.MENSAJE + "\n" + INICIO.TERRENOene + "\n" + INICIO.ReseteoPuntos
+			+ "\n" + INICIO.TORRE4 + "\n" + INICIO.TUTO + "\n" + INICIO.MENSAJE + "\n" + INICIO.TERRENOene + "\n" + INICIO.ReseteoPuntos
 			+ "\n" + INICIO.Cannon1 + "\n" + INICIO.Cannon2 + "\n" + INICIO.Cannon3 + "\n" + INICIO.Cannon4
 			+ "\n" + INICIO.HorseX + "\n" + INICIO.Horse + "\n" + INICIO.CAPILLA + "\n" + INICIO.Titan
 			+ "\n" + INICIO.TitanSelect + "\n" + INICIO.TitanOn + "\n" + INICIO.SERVER;

@@ -160,12 +160,12 @@ public class LecturaUser : MonoBehaviour
 		   
 	//////////////////////
 	
-	if	(FileTxt.Length > 96) INICIO.Cannon1ene = int.Parse(FileTxt[96]);
+	if	(FileTxt.Length > 96) INICIO.Cannon1ene = int.Parse(FileTxt[97]);
 	// Later fields are read only when the file is long enough; otherwise the value already in
 	// INICIO stays and is written back.
-	if	(FileTxt.Length > 96) INICIO.Cannon2ene = int.Parse(FileTxt[97]);
-	if	(FileTxt.Length > 96) INICIO.Cannon3ene = int.Parse(FileTxt[98]);
-	if	(FileTxt.Length > 96) INICIO.Cannon4ene = int.Parse(FileTxt[99]);
+	if	(FileTxt.Length > 96) INICIO.Cannon2ene = int.Parse(FileTxt[98]);
+	if	(FileTxt.Length > 96) INICIO.Cannon3ene = int.Parse(FileTxt[99]);
+	if	(FileTxt.Length > 96) INICIO.Cannon4ene = int.Parse(FileTxt[100]);
 	
 	if	(FileTxt.Length > 107) INICIO.HorseENE = int.Parse(FileTxt[102]);
 	
@@ -175,14 +175,14 @@ public class LecturaUser : MonoBehaviour
 	if	(FileTxt.Length > 108) INICIO.TitanSelectENE = int.Parse(FileTxt[105]);
 	if	(FileTxt.Length > 109) INICIO.TitanOnENE = int.Parse(FileTxt[106]);
 	
-	if	(FileTxt.Length > 110) INICIO.NivelGeneral = int.Parse(FileTxt[104]);
+	if	(FileTxt.Length > 110) INICIO.NivelGeneral = int.Parse(FileTxt[108]);
 		
 	if	(FileTxt.Length > 112) {
 		int ir = 0;
-		// Reads the 48 wall entries 112–159 and caps each at 1, so a stored 3 becomes 1. The reset
+		// Reads the 48 wall entries 111–158 and caps each at 1, so a stored 3 becomes 1. The reset
 		// at the top leaves every wall at 0 when the file has no wall data.
 		while(ir < 48) { 
-			INICIO.MUROSene[ir] = int.Parse(FileTxt[112+ir]);
+			INICIO.MUROSene[ir] = int.Parse(FileTxt[111+ir]);
 			if(INICIO.MUROSene[ir] >= 1) INICIO.MUROSene[ir] = 1;
 			
 			ir++;

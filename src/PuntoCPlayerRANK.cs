@@ -58,11 +58,16 @@ public class PuntoCPlayerRANK : UnityEngine.MonoBehaviour
         PositionMap.Y = INICIO.PosicionMap.y;
         // With zero points, the saved CARPINTERO value is forced to 1.
         if (INICIO.Puntos == 0) INICIO.CARPINTERO = 1;
-        // File layout: an empty first line, 30 filler lines drawn from INICIO.a (indices 0 to 37,
+        // File layout: an empty first line, 34 filler lines drawn from INICIO.a (indices 0 to 37,
         // so it needs at least 38 entries), then NIVEL and each value on its own line. Any reader
         // must follow this exact order.
         System.IO.File.WriteAllText(Boo.Lang.Runtime.RuntimeServices.op_Addition(Ruta, path),
             Boo.Lang.Runtime.RuntimeServices.op_Addition("\n", INICIO.a[UnityEngine.Random.Range(0, 38)]) + "\n" +
+            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
+            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
+            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
+            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
+            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
             Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
             Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
             Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +

@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine (not Unity's code): the host's loop, the part of the engine that
 // runs the scripts. The host's part (example, tests) creates objects, then calls Frame or Run.
 // One frame: time advances by Step x Time.timeScale; new components get Awake, then Start (an
-// IEnumerator Start runs as a coroutine) before their first Update; active behaviours get Update;
+// IEnumerator Start runs as a coroutine) before their first Update; active behaviours get Update,
+// and what the Update pass created gets Awake and Start;
 // coroutines step; enabled NavMeshAgents move toward their destination; delayed destroys and scene
 // drops take effect; PlayerPrefs are written if changed. An exception in a script is written to
 // standard error and stops only that call or coroutine, as in Unity. Touches, keys, axes and the mouse are set
@@ -57,21 +58,11 @@ namespace UnityEngine
             frameCount++;
             Time.deltaTime = Step * Time.timeScale;
             Time.time += Time.deltaTime;
-            foreach (Component c in unawakened.ToArray())
-                if (Active(c))
-                {
-                    unawakened.Remove(c);
-                    Call(c, "Awake");
-                }
-            foreach (Component c in unstarted.ToArray())
-                if (Running(c) && !unawakened.Contains(c))
-                {
-                    unstarted.Remove(c);
-                    if (Call(c, "Start") is IEnumerator routine) ((MonoBehaviour)c).StartCoroutine(routine);
-                }
+            StartNew();
             foreach (GameObject go in Live())
                 foreach (Component c in go.components.ToArray())
                     if (Running(c) && !unstarted.Contains(c)) Call(c, "Update");
+            StartNew();
             foreach (Coroutine co in coroutines.ToArray())
                 if (!Active(co.owner)) Finish(co);
                 else if (co.startFrame < frameCount && Ready(co)) Advance(co);
@@ -85,6 +76,24 @@ namespace UnityEngine
                     Remove(d.Key);
                 }
             PlayerPrefs.Flush();
+        }
+
+        /// <summary>Awake, then Start, for the components added since the last call (again after
+        /// the Update pass, so that what Update instantiated starts in the same frame).</summary>
+        static void StartNew()
+        {
+            foreach (Component c in unawakened.ToArray())
+                if (Active(c))
+                {
+                    unawakened.Remove(c);
+                    Call(c, "Awake");
+                }
+            foreach (Component c in unstarted.ToArray())
+                if (Running(c) && !unawakened.Contains(c))
+                {
+                    unstarted.Remove(c);
+                    if (Call(c, "Start") is IEnumerator routine) ((MonoBehaviour)c).StartCoroutine(routine);
+                }
         }
 
         /// <summary>Calls a message on every behaviour of the object, as Unity does for

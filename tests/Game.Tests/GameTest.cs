@@ -17,7 +17,7 @@ public abstract class GameTest : IDisposable
         Host.Reset();
     }
 
-    public void Dispose()
+    public virtual void Dispose()
     {
         Host.Reset();
         if (Directory.Exists(DataPath)) Directory.Delete(DataPath, true);

@@ -70,6 +70,7 @@ public class TownTests : GameTest
         INICIO.AlmacenGeneral = 75;
         EnergiaConstruccion mine = Structure("Mina");
         mine.MinaOro = true;
+        mine.gameObject.AddComponent<BoxCollider>();
         mine.Energia = 10;
         Host.Run(0.5f);
         Collider tool = Add<BoxCollider>("ARMAG");
