@@ -439,7 +439,7 @@ public class MAPASBtn : UnityEngine.MonoBehaviour
 		INICIO.ENEMIGOS = 1;
 		INICIO.Refuerzos = false;
 		INICIO.Carg = true;
-		casta = "Escena60";
+		casta = "Escena50";
 		this.StartCoroutine(this.castar());
     }
 	public virtual void Mapa51()

@@ -117,14 +117,13 @@ public class TownTests : GameTest
     [Fact]
     public void MissionMapsCountdownAndWin()
     {
-        MAPASBtn maps = Add<MAPASBtn>();
-        maps.Mapa60();
-        Host.Run(0.2f);
-        Assert.Equal("Escena60", Application.loadedLevelName);
-        maps = Add<MAPASBtn>();
-        maps.Mapa61();
-        Host.Run(0.2f);
-        Assert.Equal("Escena61", Application.loadedLevelName);
+        foreach (int map in new[] { 50, 60, 61 })
+        {
+            MAPASBtn maps = Add<MAPASBtn>();
+            typeof(MAPASBtn).GetMethod("Mapa" + map).Invoke(maps, null);
+            Host.Run(0.2f);
+            Assert.Equal("Escena" + map, Application.loadedLevelName);
+        }
 
         Application.LoadLevel("Escena1");
         INICIO.STOPTodo = false;
