@@ -9,7 +9,6 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled = true;
-        public bool isTrigger;
     }
 
     public class BoxCollider : Collider
@@ -73,9 +72,7 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Collider collider;
-        public Vector3 point;
         public float distance;
-        public Transform transform { get { return collider?.transform; } }
     }
 
     public class Camera : Behaviour
@@ -107,7 +104,7 @@ namespace UnityEngine
                 if (System.Math.Abs(ray.origin.x - c.x) > half.x || System.Math.Abs(ray.origin.z - c.z) > half.z || c.y - half.y > ray.origin.y) continue;
                 float distance = System.Math.Max(0, ray.origin.y - top);
                 if (hitInfo.collider == null || distance < hitInfo.distance)
-                    hitInfo = new RaycastHit { collider = box, distance = distance, point = new Vector3(ray.origin.x, ray.origin.y - distance, ray.origin.z) };
+                    hitInfo = new RaycastHit { collider = box, distance = distance };
             }
             return hitInfo.collider != null;
         }

@@ -133,8 +133,6 @@ namespace UnityEngine
             return null;
         }
 
-        public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
-
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
             List<GameObject> found = new List<GameObject>();
@@ -198,8 +196,6 @@ namespace UnityEngine
 
         public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
-        public Component GetComponentInChildren(Type type) { return owner.GetComponentInChildren(type); }
-        public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
 
         internal Component Copy() { return (Component)MemberwiseClone(); }
     }
@@ -238,10 +234,5 @@ namespace UnityEngine
         internal readonly float seconds;
 
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
-    }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public class SerializeField : Attribute
-    {
     }
 }
