@@ -32,7 +32,7 @@ namespace UnityEngine
         static readonly List<Component> unawakened = new List<Component>();
         static readonly List<Component> unstarted = new List<Component>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
-        static readonly Dictionary<Object, float> destroyAt = new Dictionary<Object, float>();
+        static readonly Dictionary<Object, float> destroyAt = new Dictionary<Object, float>(ReferenceEqualityComparer.Instance);
         static readonly Dictionary<Coroutine, float> resumeAt = new Dictionary<Coroutine, float>();
 
         internal static void Register(GameObject go) { world.Add(go); }

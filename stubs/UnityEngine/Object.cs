@@ -145,7 +145,7 @@ namespace UnityEngine
         /// tree are pointed at the copies, as Unity does.</summary>
         internal GameObject Clone(Transform parent)
         {
-            Dictionary<object, object> map = new Dictionary<object, object>();
+            Dictionary<object, object> map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
             GameObject copy = CloneTree(parent, map);
             foreach (object o in map.Values)
             {
@@ -176,8 +176,8 @@ namespace UnityEngine
                 map[c] = cc;
             }
             copy.transform.children = new List<Transform>();
-            copy.transform.parentTransform = null;
-            copy.transform.parent = parent;
+            copy.transform.parentTransform = parent;
+            parent?.children.Add(copy.transform);
             foreach (Transform child in transform.children)
                 child.gameObject.CloneTree(copy.transform, map);
             foreach (Component cc in copy.components) Host.Added(cc);
