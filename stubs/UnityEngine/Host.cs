@@ -33,6 +33,7 @@ namespace UnityEngine
         static readonly List<Component> unstarted = new List<Component>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly Dictionary<Object, float> destroyAt = new Dictionary<Object, float>(ReferenceEqualityComparer.Instance);
+        static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
         static readonly Dictionary<Coroutine, float> resumeAt = new Dictionary<Coroutine, float>();
 
         internal static void Register(GameObject go) { world.Add(go); }
@@ -148,7 +149,9 @@ namespace UnityEngine
         static object Call(Component c, string method, params object[] args)
         {
             Type[] types = Array.ConvertAll(args, a => a.GetType());
-            MethodInfo m = c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, types, null);
+            string key = c.GetType().FullName + "." + method + "(" + string.Join<Type>(",", types) + ")";
+            if (!methods.TryGetValue(key, out MethodInfo m))
+                methods[key] = m = c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, types, null);
             try
             {
                 return m == null ? null : m.Invoke(c, args);
