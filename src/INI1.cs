@@ -57,6 +57,8 @@ public class INI1 : MonoBehaviour {
 		INI.MiPuntosON = (Random.Range(0, 1231233) + string.Empty);
 	}
 	public void Uptated () {
+		INICIO.MiPlayerON = (string)INI.MiPlayerON;
+		PlayerPrefs.SetString("INICIO.MiPlayerON", INICIO.MiPlayerON);
 		Application.LoadLevel("1");
 	}
 	public void Reset () {

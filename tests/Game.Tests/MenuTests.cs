@@ -45,6 +45,11 @@ public class MenuTests : GameTest
         Assert.True(menu.StartBTN.activeSelf);
         Assert.False(menu.Names.activeSelf);
         Assert.Equal("Town", Application.loadedLevelName);
+
+        INI.MiPlayerON = "Bruno";
+        Add<INI1>().Uptated();
+        Host.Reset();
+        Assert.Equal("Bruno", PlayerPrefs.GetString("INICIO.MiPlayerON"));
     }
 
     [Fact]
