@@ -148,8 +148,8 @@ public class PuntoControlS : UnityEngine.MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// Reads the keys Save writes. An int or float key that was never set reads as 0, so a fresh
-	/// install loads those fields as zero.
+	/// Reads the keys Save writes, and RateCont, which Raters writes. An int or float key that was
+	/// never set reads as 0, so a fresh install loads those fields as zero.
 	/// </summary>
 	public virtual void Load()
 	{
@@ -232,6 +232,7 @@ public class PuntoControlS : UnityEngine.MonoBehaviour
 		INICIO.TitanOn = UnityEngine.PlayerPrefs.GetInt("INICIO.TitanOn");
 		INICIO.NivelGeneral = UnityEngine.PlayerPrefs.GetInt("INICIO.NivelGeneral");
 		INICIO.IDIOMA = UnityEngine.PlayerPrefs.GetInt("INICIO.IDIOMA");
+		INICIO.RateCont = UnityEngine.PlayerPrefs.GetInt("INICIO.RateCont");
 		// Any value of 1 or more is clamped to 1, so each wall slot loads as 1 when positive;
 		// values below 1 are kept as stored.
 		for (int b = 0; b < 48; b++)

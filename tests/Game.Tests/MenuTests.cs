@@ -77,18 +77,24 @@ public class MenuTests : GameTest
         INICIO.MUROS[5] = 1;
         INICIO.Salvar = true;
         Add<PuntoControlS>();
+        INICIO.RateCont = 1;
+        Raters rating = Add<Raters>();
+        rating.Rate = new GameObject("Rate");
+        rating.RateOff();
         Host.Frame();
 
         Host.Reset();
         INICIO.Gold = 0;
         INICIO.NIVEL = 0;
         INICIO.MUROS[5] = 0;
+        INICIO.RateCont = 0;
         Add<PuntoControlS>();
         INICIO.Cargar = true;
         Host.Frame();
         Assert.Equal(40, INICIO.Gold);
         Assert.Equal(3f, INICIO.NIVEL);
         Assert.Equal(1, INICIO.MUROS[5]);
+        Assert.Equal(1, INICIO.RateCont);
         Assert.False(INICIO.Cargar);
     }
 
