@@ -198,7 +198,7 @@ public class LecturaUser : MonoBehaviour
 	if	(FileTxt.Length > 162) INICIO.CamSPEEDENE = float.Parse(FileTxt[162]);
 
 	
-	if(FileTxt.Length > 164) INICIO.RAZAene = int.Parse(FileTxt[163]);
+	if(FileTxt.Length > 163) INICIO.RAZAene = int.Parse(FileTxt[163]);
 	// Race 0 or 1 shows the first city; a value above 4 shows none.
 	if(city != null && INICIO.RAZAene <= 1) city.SetActive(true);
 	

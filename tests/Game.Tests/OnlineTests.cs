@@ -86,6 +86,7 @@ public class OnlineTests : GameTest
         INICIO.TORRE1 = 1;
         INICIO.Cannon2 = 1;
         INICIO.MUROS[4] = 1;
+        INICIO.RAZA = 3;
         INICIO.FINs = false;
         PuntoCPlayer publisher = Add<PuntoCPlayer>();
         publisher.UPloader2 = Inactive("UPloader2");
@@ -103,7 +104,9 @@ public class OnlineTests : GameTest
         INICIO.EstadoBatalla = 0;
         LecturaUser rival = Add<LecturaUser>();
         rival.UpLoader = Inactive("Uploader");
+        rival.city3 = Inactive("city3");
         Host.Run(0.5f);
+        Assert.True(rival.city3.activeSelf);
         Assert.Equal(3f, INICIO.NIVELENE);
         Assert.Equal(30, INICIO.GoldENE);
         Assert.Equal(1, INICIO.TORRE1ene);
