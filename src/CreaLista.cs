@@ -238,7 +238,7 @@ public class CreaLista : MonoBehaviour
 		// containing Pos; LIGASup moves the shown page up or down from it.
 		for (int liga = 1; liga < 20; liga++)
 		{
-			for (int posicion = 1; posicion < 25 * liga; posicion++)
+			for (int posicion = 1; posicion <= 25 * liga; posicion++)
 			{
 				if (posicion == INICIO.Pos)
 				{

@@ -219,7 +219,7 @@ public class CreaLista1 : MonoBehaviour
 		// Up to 29 leagues of 25 are searched for the local player's position.
 		for (int liga = 1; liga < 30; liga++)
 		{
-			for (int posicion = 1; posicion < 25 * liga; posicion++)
+			for (int posicion = 1; posicion <= 25 * liga; posicion++)
 			{
 				if (posicion == INICIO.Pos)
 				{

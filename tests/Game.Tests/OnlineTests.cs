@@ -196,6 +196,15 @@ public class OnlineTests : GameTest
         Assert.Equal(new[] { "Ana", "Bob", "Cid" }, Array.ConvertAll(rows, r => TextOf(r.GetComponent<PlayerPos>().playtext)));
         Assert.Equal("300", TextOf(rows[0].GetComponent<PlayerPos>().scoretext));
         Assert.False(rows[1].GetComponent<PlayerPos>().ATACK.activeSelf);
+
+        Host.Reset();
+        string records = "lista\n";
+        for (int place = 1; place < 25; place++) records += "{P" + place + "@" + (1000 - place) + "$1}&\n";
+        File.WriteAllText(Application.persistentDataPath + "/Temp.txt", records + "{Bob@60$1}&\n");
+        Add<TextMesh>("CreaLista").gameObject.AddComponent<CreaLista>();
+        Host.Run(0.5f);
+        Assert.Equal(25, INICIO.Pos);
+        Assert.Equal(1, INICIO.MiLIGA);
     }
 
     [Fact]
