@@ -98,11 +98,12 @@ namespace UnityEngine
         }
 
         /// <summary>Calls a message on every behaviour of the object, as Unity does for
-        /// OnTriggerEnter/Stay/Exit and SendMessage.</summary>
+        /// OnTriggerEnter/Stay/Exit and SendMessage; a handler that returns an IEnumerator runs
+        /// as a coroutine of its behaviour.</summary>
         public static void Send(GameObject go, string message, params object[] args)
         {
             foreach (Component c in go.components.ToArray())
-                if (Running(c)) Call(c, message, args);
+                if (Running(c) && Call(c, message, args) is IEnumerator routine) ((MonoBehaviour)c).StartCoroutine(routine);
         }
 
         /// <summary>Destroys every object, stops every coroutine, and sets time, input, scene and

@@ -83,6 +83,15 @@ public class TownTests : GameTest
         Host.Send(mine.gameObject, "OnTriggerEnter", tool);
         Assert.Equal(75, INICIO.Gold);
         Assert.Equal(9f, mine.Energia);
+
+        GameObject cleaner = Add<LimpiaCol>().gameObject;
+        GameObject wood = Add<BoxCollider>("Madera").gameObject;
+        wood.tag = "Madera";
+        Host.Send(cleaner, "OnTriggerEnter", wood.GetComponent<Collider>());
+        Host.Send(cleaner, "OnTriggerEnter", tool);
+        Host.Run(0.3f);
+        Assert.True(wood == null);
+        Assert.True(tool != null);
     }
 
     [Fact]
