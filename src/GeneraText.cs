@@ -93,15 +93,15 @@ public class GeneraText : MonoBehaviour
 				www = new WWW("http://www.game-server.example/EAW2/"+User);
 				yield return www;   
 				Ruta = Path.Combine(Application.persistentDataPath, "Pmaore1/"); 
-				// Refuses any name that would resolve outside the Pmaore1 folder, for example one
-				// containing "../".
-				if(!EstaDentroDe(Ruta, Ruta + User)) { INICIO.Carg = false; INICIO.ERROR = true; yield break;}
+				// A failed download, or a name that would resolve outside the Pmaore1 folder (for
+				// example one containing "../"), is an error and nothing is written.
+				if(www.error != null || !EstaDentroDe(Ruta, Ruta + User)) { INICIO.Carg = false; INICIO.ERROR = true; yield break;}
 				File.WriteAllText(Ruta + User, www.text); 
 						 INICIO.Carg = false;   
 						string[] FileTxt = File.ReadAllLines(Ruta+User);					
-						// The downloaded file must have the rival's name on line 87 (index 86). If
-						// it has fewer lines, this throws an IndexOutOfRangeException.
-						if(FileTxt[86] != playtext.GetComponent<Text> ().text ) { INICIO.ERROR = true; yield break;}
+						// The downloaded file must have the rival's name on line 87 (index 86); a
+						// shorter one is an error.
+						if(FileTxt.Length < 87 || FileTxt[86] != playtext.GetComponent<Text> ().text ) { INICIO.ERROR = true; yield break;}
 						INICIO.ENEMIGOS = 1;
 					
 

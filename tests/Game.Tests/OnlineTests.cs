@@ -166,6 +166,19 @@ public class OnlineTests : GameTest
         Serve("EAW2/{Ana@1200$3}&", File.ReadAllText(Pmaore1 + "{Ana@1200$3}&"));
         INICIO.MiPlayerON = "Bob";
         INICIO.FLAGRanking = 3;
+        Serve("EAW2/{Cid@1200$3}&", "corto\n");
+        foreach (string rival in new[] { "Cid", "Dan" })
+        {
+            INI.PlayersList = rival;
+            GeneraText failing = Row<GeneraText>();
+            Host.Frame();
+            INICIO.ERROR = false;
+            failing.Atack();
+            Host.Run(0.5f);
+            Assert.True(INICIO.ERROR);
+            Assert.NotEqual("Battle", Application.loadedLevelName);
+        }
+        Assert.False(File.Exists(Pmaore1 + "{Dan@1200$3}&"));
         INI.PlayersList = "Ana";
         GeneraText row = Row<GeneraText>();
         Host.Frame();
