@@ -65,9 +65,9 @@ public class LecturaUser : MonoBehaviour
 		
 // IMPORT DATA FROM STRING /////
 	string[] FileTxt = File.ReadAllLines(Ruta + User);
-	// A short or empty download is treated as no usable base, and the player is sent back to the
-	// List scene.
-	if(FileTxt.Length < 58){
+	// A download too short to hold every field read below up to line 92 is treated as no usable
+	// base, and the player is sent back to the List scene.
+	if(FileTxt.Length < 93){
 		INICIO.STATES = 0;
 		Time.timeScale = 1;
 		INICIO.Carg = true;
@@ -160,12 +160,12 @@ public class LecturaUser : MonoBehaviour
 		   
 	//////////////////////
 	
-	if	(FileTxt.Length > 96) INICIO.Cannon1ene = int.Parse(FileTxt[97]);
+	if	(FileTxt.Length > 100) INICIO.Cannon1ene = int.Parse(FileTxt[97]);
 	// Later fields are read only when the file is long enough; otherwise the value already in
 	// INICIO stays and is written back.
-	if	(FileTxt.Length > 96) INICIO.Cannon2ene = int.Parse(FileTxt[98]);
-	if	(FileTxt.Length > 96) INICIO.Cannon3ene = int.Parse(FileTxt[99]);
-	if	(FileTxt.Length > 96) INICIO.Cannon4ene = int.Parse(FileTxt[100]);
+	if	(FileTxt.Length > 100) INICIO.Cannon2ene = int.Parse(FileTxt[98]);
+	if	(FileTxt.Length > 100) INICIO.Cannon3ene = int.Parse(FileTxt[99]);
+	if	(FileTxt.Length > 100) INICIO.Cannon4ene = int.Parse(FileTxt[100]);
 	
 	if	(FileTxt.Length > 107) INICIO.HorseENE = int.Parse(FileTxt[102]);
 	
@@ -177,7 +177,7 @@ public class LecturaUser : MonoBehaviour
 	
 	if	(FileTxt.Length > 110) INICIO.NivelGeneral = int.Parse(FileTxt[108]);
 		
-	if	(FileTxt.Length > 112) {
+	if	(FileTxt.Length > 158) {
 		int ir = 0;
 		// Reads the 48 wall entries 111–158 and caps each at 1, so a stored 3 becomes 1. The reset
 		// at the top leaves every wall at 0 when the file has no wall data.

@@ -130,6 +130,12 @@ public class OnlineTests : GameTest
         own = OwnRecordCheck("Ana");
         Assert.True(own.city.activeSelf);
         Assert.Equal("Bob", TextOf(own.Usuario));
+
+        Serve("EAW3Players/{Cid", string.Join("\n", Array.ConvertAll(new string[60], line => "0")));
+        INICIO.USER = "{Cid";
+        Add<LecturaUser>().UpLoader = Inactive("Uploader");
+        Host.Run(0.5f);
+        Assert.Equal("List", Application.loadedLevelName);
     }
 
     [Fact]
