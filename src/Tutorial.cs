@@ -86,11 +86,11 @@ public class Tutorial : MonoBehaviour
 	
 	public  virtual IEnumerator Esperad (  )
 	{
-		Time.timeScale  =  0;
 		INICIO.Tuto++;
-		// With timeScale 0 this scaled wait does not finish until something resumes time, so the
-		// last panel appears only afterwards.
+		// Time is paused only after this scaled wait, so that it can end; the last panel then
+		// shows on the paused game, as the other steps do.
 		yield return new WaitForSeconds (2);
+		Time.timeScale  =  0;
 		
 		tutos[9].SetActive(true);
 	}

@@ -59,6 +59,19 @@ public class HudTests : GameTest
         inicio.RECLUTAR();
         Assert.Equal(4, INICIO.Bar);
         Assert.True(INICIO.Recluta);
+
+        Application.LoadLevel("Escena1");
+        INICIO.Tuto = 9;
+        INICIO.Guerreros = 1;
+        INICIO.CIUDADELA = false;
+        Tutorial tutorial = Add<Tutorial>();
+        tutorial.tutos = new GameObject[10];
+        tutorial.tutos[9] = new GameObject("Tuto 10");
+        tutorial.tutos[9].SetActive(false);
+        tutorial.GO = true;
+        Host.Run(3f);
+        Assert.True(tutorial.tutos[9].activeSelf);
+        Assert.Equal(0f, Time.timeScale);
     }
 
     static Toque Camera()
