@@ -72,15 +72,18 @@ public class INI : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Clears the stored player and its save folder with every file in it, then returns to scene
-	/// "0".
+	/// Clears the stored player and its save folder, if there is one, with every file in it, then
+	/// returns to scene "0".
 	/// </summary>
 	public virtual void Reset()
 	{
 		MiPlayerON = null;
 		MiPuntosON = "0";
-		File.Delete(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1/Pmaore1.sys"));
-		Directory.Delete(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1"), true);
+		if (Directory.Exists(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1")))
+		{
+			File.Delete(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1/Pmaore1.sys"));
+			Directory.Delete(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1"), true);
+		}
 		Application.LoadLevel("0");
 	}
 

@@ -64,11 +64,11 @@ public class INI1 : MonoBehaviour {
 	public void Reset () {
 		INI.MiPlayerON = null;
 		INI.MiPuntosON = "0";
-		// The folder goes with every file in it.
-		System.IO.File.Delete((Application.persistentDataPath + "/Pmaore1/Pmaore1.sys"));
-		System.IO.Directory.Delete((Application.persistentDataPath + "/Pmaore1"), true);
-		// Scene "0" loads only if both deletes succeeded, since either one throws if its target is
-		// missing.
+		// The folder, where there is one, goes with every file in it.
+		if (System.IO.Directory.Exists(Application.persistentDataPath + "/Pmaore1")) {
+			System.IO.File.Delete((Application.persistentDataPath + "/Pmaore1/Pmaore1.sys"));
+			System.IO.Directory.Delete((Application.persistentDataPath + "/Pmaore1"), true);
+		}
 		Application.LoadLevel("0");
 	}
 }

@@ -110,5 +110,10 @@ public class MenuTests : GameTest
         Add<LoadRank>();
         Host.Frame();
         Assert.Equal("2", Application.loadedLevelName);
+        Add<INI1>().Reset();
+        Assert.Equal("0", Application.loadedLevelName);
+        Application.LoadLevel("2");
+        Add<INI>().Reset();
+        Assert.Equal("0", Application.loadedLevelName);
     }
 }
