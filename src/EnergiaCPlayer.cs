@@ -183,10 +183,11 @@ public class EnergiaCPlayer : MonoBehaviour
 			GENERADOR = false;
 			GENERADOR2 = false;
 			GENERADOR3 = false;
+			// The prefab is taken now: Update keeps assigning SoldadoENE for requests that wait
+			// for the next cycle.
+			GameObject soldado = SoldadoENE;
 			yield return new WaitForSeconds(TiempoGeneradoINI);
-			// SoldadoENE is read only after the first wait, so the spawned prefab is whichever one
-			// Update assigned last.
-			GameObject gameObject = (GameObject)Instantiate(SoldadoENE, this.gameObject.transform.position, rot);
+			GameObject gameObject = (GameObject)Instantiate(soldado, this.gameObject.transform.position, rot);
 			// The int form of Random.Range excludes its upper bound, so the offset is -9 to 8
 			// units on x and z.
 			gameObject.transform.Translate((float)UnityEngine.Random.Range(-9, 9), (float)0, (float)UnityEngine.Random.Range(-9, 9));

@@ -100,13 +100,19 @@ public class TownTests : GameTest
         EnergiaCPlayer barracks = Add<EnergiaCPlayer>("Barraca");
         barracks.BarraTodo = new GameObject("BarraTodo");
         barracks.OBJETIVO = new GameObject("OBJETIVO");
+        barracks.GENE = new GameObject("Lancero");
         barracks.GENE2 = new GameObject("Arquero");
         barracks.TiempoGeneradoINI = 2f;
+        barracks.TiempoGenerado = 1f;
         Host.Frame();
-        barracks.Genera2();
+        barracks.Genera();
         Host.Run(1f);
-        Assert.True(GameObject.Find("Arquero(Clone)") == null);
+        barracks.Genera2();
+        Assert.True(GameObject.Find("Lancero(Clone)") == null);
         Host.Run(1.5f);
+        Assert.True(GameObject.Find("Lancero(Clone)") != null);
+        Assert.True(GameObject.Find("Arquero(Clone)") == null);
+        Host.Run(3f);
         Assert.True(GameObject.Find("Arquero(Clone)") != null);
 
         ToquGene gene = Add<ToquGene>("Camara");
