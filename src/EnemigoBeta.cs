@@ -336,18 +336,19 @@ public class EnemigoBeta : MonoBehaviour {
                 float Actual = Energia / EnergiaTemp; Vector3 x = this.Barra.transform.localScale; x.x = Actual; this.Barra.transform.localScale = x;
                 Vision = 100;//Vision al máximo
                 INICIO.Vision = 1000;
-                // On death: health is set to 0, shared enemy counters go down, EXPLO is spawned at
-                // the unit, and the unit is destroyed.
+                // On death: health is set to 0, shared enemy counters go down (a rider's only
+                // through its horse, as Start counts it), EXPLO is spawned at the unit, and the unit
+                // is destroyed.
                 if (!(Energia > 0))
                 {
                     ///Muere la unidad
                     Energia = 0;//Energia cero
                     Muerto = true;//Muerto esta ON
-                    INICIO.ENEMIGOS--;//Menos uno
+                    if (Horse == false) INICIO.ENEMIGOS--;//Menos uno
                     GameObject Explota = (GameObject)Instantiate(EXPLO, this.gameObject.transform.position, rot);//Clon hacia una posición
-                        INICIO.ENEMIGOSRestar--;
+                        if (Horse == false) INICIO.ENEMIGOSRestar--;
                         // Without reinforcements, each kill also lowers the objective count.
-                        if (INICIO.Refuerzos == false) INICIO.ObjetivoEnemigos--;//Resta enemigos targert, con esto acaba rapido level
+                        if (INICIO.Refuerzos == false && Horse == false) INICIO.ObjetivoEnemigos--;//Resta enemigos targert, con esto acaba rapido level
                         // The integer Random.Range(1, 3) gives 1 or 2, multiplied by
                         // INICIO.NoPuntua.
                         INICIO.Puntos = INICIO.Puntos + 1 * UnityEngine.Random.Range(1, 3) * INICIO.NoPuntua;//Puntuación de unidad

@@ -182,22 +182,41 @@ public class TownTests : GameTest
         GameObject target = new GameObject("Guerrero") { tag = "Target" };
         target.transform.position = new Vector3(20, 0, 0);
         INICIO.ObjetivoPlayer[0] = target;
-        EnemigoBeta enemy = Add<EnemigoBeta>("Enemigo");
+        EnemigoBeta enemy = Enemy("Enemigo");
         enemy.gameObject.AddComponent<NavMeshAgent>();
-        enemy.Anix = enemy.gameObject.AddComponent<Animator>();
-        enemy.Barra = new GameObject("Barra");
-        enemy.BarraTodo = new GameObject("BarraTodo");
-        enemy.EXPLO = Prefab("EXPLO");
         Host.Run(0.5f);
         Assert.Equal(1, enemy.Anix.GetInteger("Estados"));
         Host.Run(4f);
         Assert.Equal(2, enemy.Anix.GetInteger("Estados"));
 
-        int points = INICIO.Puntos;
+        EnemigoBeta rider = Enemy("Jinete");
+        rider.Horse = true;
+        rider.CABALLO = enemy.gameObject;
+        Host.Run(0.1f);
+        INICIO.Refuerzos = false;
+        int remaining = INICIO.ENEMIGOSRestar, objective = INICIO.ObjetivoEnemigos;
         Collider sword = Add<BoxCollider>("ARMA");
+        for (int hit = 0; hit < 5; hit++) Host.Send(rider.gameObject, "OnTriggerEnter", sword);
+        Host.Frame();
+        Assert.True(rider.gameObject == null);
+        Assert.Equal(remaining, INICIO.ENEMIGOSRestar);
+        Assert.Equal(objective, INICIO.ObjetivoEnemigos);
+
+        int points = INICIO.Puntos;
         for (int hit = 0; hit < 5; hit++) Host.Send(enemy.gameObject, "OnTriggerEnter", sword);
         Host.Frame();
         Assert.True(enemy.gameObject == null);
         Assert.InRange(INICIO.Puntos - points, 1, 2);
+        Assert.Equal(remaining - 1, INICIO.ENEMIGOSRestar);
+    }
+
+    static EnemigoBeta Enemy(string name)
+    {
+        EnemigoBeta enemy = Add<EnemigoBeta>(name);
+        enemy.Anix = enemy.gameObject.AddComponent<Animator>();
+        enemy.Barra = new GameObject("Barra");
+        enemy.BarraTodo = new GameObject("BarraTodo");
+        enemy.EXPLO = Prefab("EXPLO");
+        return enemy;
     }
 }
