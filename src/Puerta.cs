@@ -18,8 +18,8 @@ public class Puerta : MonoBehaviour
 	public void OnTriggerStay (Collider c)
 	{ 
 	
-		// Only colliders tagged "Finish" open the door.
-		if (c.tag == "Finish") if (gameObject.name!="Enemigo WallDoor" || gameObject.name!="Enemigo WallDoor2")
+		// Only colliders tagged "Finish" open the door, and never an enemy wall door.
+		if (c.tag == "Finish") if (gameObject.name!="Enemigo WallDoor" && gameObject.name!="Enemigo WallDoor2")
 		a.SetInteger("Estados", 1);
 	}
     public void OnTriggerExit (Collider c)

@@ -208,6 +208,17 @@ public class TownTests : GameTest
         Assert.True(enemy.gameObject == null);
         Assert.InRange(INICIO.Puntos - points, 1, 2);
         Assert.Equal(remaining - 1, INICIO.ENEMIGOSRestar);
+
+        Collider attacker = Add<BoxCollider>("Atacante");
+        attacker.tag = "Finish";
+        Puerta ownDoor = Add<Puerta>("WallDoor"), enemyDoor = Add<Puerta>("Enemigo WallDoor");
+        foreach (Puerta door in new[] { ownDoor, enemyDoor })
+        {
+            door.a = door.gameObject.AddComponent<Animator>();
+            Host.Send(door.gameObject, "OnTriggerStay", attacker);
+        }
+        Assert.Equal(1, ownDoor.a.GetInteger("Estados"));
+        Assert.Equal(0, enemyDoor.a.GetInteger("Estados"));
     }
 
     static EnemigoBeta Enemy(string name)
