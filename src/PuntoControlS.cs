@@ -246,6 +246,8 @@ public class PuntoControlS : UnityEngine.MonoBehaviour
 		INICIO.Pincho = UnityEngine.PlayerPrefs.GetInt("INICIO.Pincho");
 		INICIO.PASS = UnityEngine.PlayerPrefs.GetString("INICIO.PASS");
 		INICIO.CamMov = UnityEngine.PlayerPrefs.GetInt("INICIO.CamMov");
+		// The camera speed keeps its current value until one has been saved.
+		INICIO.CamSPEED = UnityEngine.PlayerPrefs.GetFloat("INICIO.CamSPEED", INICIO.CamSPEED);
 		INICIO.RAZA = UnityEngine.PlayerPrefs.GetInt("INICIO.RAZA");
 		// A positive building count sets the matching flag to 1. A zero count leaves the flag as
 		// it already was.

@@ -75,6 +75,7 @@ public class MenuTests : GameTest
         INICIO.Gold = 40;
         INICIO.NIVEL = 3;
         INICIO.MUROS[5] = 1;
+        INICIO.CamSPEED = 2.5f;
         INICIO.Salvar = true;
         Add<PuntoControlS>();
         INICIO.RateCont = 1;
@@ -88,6 +89,7 @@ public class MenuTests : GameTest
         INICIO.NIVEL = 0;
         INICIO.MUROS[5] = 0;
         INICIO.RateCont = 0;
+        INICIO.CamSPEED = 1;
         Add<PuntoControlS>();
         INICIO.Cargar = true;
         Host.Frame();
@@ -95,6 +97,7 @@ public class MenuTests : GameTest
         Assert.Equal(3f, INICIO.NIVEL);
         Assert.Equal(1, INICIO.MUROS[5]);
         Assert.Equal(1, INICIO.RateCont);
+        Assert.Equal(2.5f, INICIO.CamSPEED);
         Assert.False(INICIO.Cargar);
     }
 
