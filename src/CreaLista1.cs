@@ -35,7 +35,7 @@ public class CreaLista1 : MonoBehaviour
 
 	private float Decimales;
 
-	private float[] Punto;
+	private double[] Punto;
 
 	private string[] PuntoDobles;
 
@@ -56,7 +56,7 @@ public class CreaLista1 : MonoBehaviour
 	public CreaLista1()
 	{
 		Listar = 10;
-		Punto = new float[1];
+		Punto = new double[1];
 		PuntoDobles = new string[1];
 		Puntos = new string[1];
 		Player = new string[1];
@@ -85,7 +85,7 @@ public class CreaLista1 : MonoBehaviour
 					Listados = RuntimeServices.op_Addition(Listados, array[i]);
 				}
 			}
-			Punto = new float[array.Length];
+			Punto = new double[array.Length];
 			PuntoDobles = new string[array.Length];
 			Puntos = new string[array.Length];
 			Player = new string[array.Length];
@@ -129,11 +129,11 @@ public class CreaLista1 : MonoBehaviour
 			}
 		}
 		// Every score gets a distinct growing offset, not only duplicates, so all score texts
-		// differ.
+		// differ; doubles keep the offset on scores of 2000 and more, where a float loses it.
 		for (int k = 0; (float)k < Cambia; k++)
 		{
 			Decimales += 1E-05f;
-			Puntos[k] = RuntimeServices.op_Addition(float.Parse(Puntos[k]) + Decimales, string.Empty);
+			Puntos[k] = RuntimeServices.op_Addition(double.Parse(Puntos[k]) + Decimales, string.Empty);
 		}
 		for (int l = 0; l < Listados.Length; l++)
 		{
@@ -182,7 +182,7 @@ public class CreaLista1 : MonoBehaviour
 	{
 		for (int i = 0; (float)i < Cambia; i++)
 		{
-			Punto[i] = float.Parse(Puntos[i]) * -1;
+			Punto[i] = double.Parse(Puntos[i]) * -1;
 		}
 		Array.Sort(Punto);
 		for (int j = 0; (float)j < Cambia; j++)

@@ -224,6 +224,12 @@ public class OnlineTests : GameTest
         Host.Run(0.5f);
         Assert.Equal(25, INICIO.Pos);
         Assert.Equal(1, INICIO.MiLIGA);
+
+        Host.Reset();
+        File.WriteAllText(Application.persistentDataPath + "/Temp.txt", "lista\n{Ana@2000$1}&\n{Bob@2000$2}&\n");
+        Add<TextMesh>("CreaLista1").gameObject.AddComponent<CreaLista1>().Updating = new GameObject("Updating");
+        Host.Run(0.5f);
+        Assert.Equal(2, INICIO.TotalElementos);
     }
 
     [Fact]
