@@ -1040,12 +1040,13 @@ public class EnergiaConstruccion : MonoBehaviour
         INICIO.MINIT = min;
         // The wave is finished. The next one is armed with a 10-minute countdown, or 1 minute in
         // Battle. In Battle the per-type spawn counters are also cleared so the full army spawns
-        // again. seg = 0 makes the first tick roll over to 9:59, or 0:59 in Battle.
+        // again. seg = 0 makes the first tick roll over to 9:59, or 0:59 in Battle. As in Start,
+        // the target is at least 1, so an empty army does not re-arm the wave every frame.
         if (OBJETIVOMision && INICIO.ObjetivoEnemigos <= 0)
         {
             Tiemp2 = false;
             Pas = false;
-            INICIO.ObjetivoEnemigos = TotalSoldados;
+            INICIO.ObjetivoEnemigos = TotalSoldados > 0 ? TotalSoldados : 1;
             Atacado = false;
             MaximoGenerado = TotalSoldados;
             min = 10;
