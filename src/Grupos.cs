@@ -22,18 +22,18 @@ public class Grupos : MonoBehaviour
 
     }
     /// <summary>
-    /// A press while SelecUnity is false picks group 1 and shows the NoTocar blocker; the next
-    /// press restores game speed and hides it.
+    /// A press while SelecUnity is false picks group 1 and, when there are units to select, shows
+    /// the NoTocar blocker; the next press restores game speed and hides it.
     /// </summary>
     public void Grupo1 (){
 
         if(INICIO.SelecUnity == false){
             
-            NoTocar.SetActive(true);
             INICIO.GRUPOS = 1;
-            // Selection modes switch only when DenominacionPlayer is positive; otherwise GRUPOS
-            // and the blocker change while SelecUnity stays false.
+            // Selection modes switch and the blocker shows only when DenominacionPlayer is
+            // positive; otherwise only GRUPOS changes while SelecUnity stays false.
             if(INICIO.DenominacionPlayer > 0){
+                NoTocar.SetActive(true);
                 INICIO.GenePlay = false;
                 INICIO.SelecUnity = true;
                 INICIO.SelecUnity2 = false;
@@ -59,8 +59,8 @@ public class Grupos : MonoBehaviour
 
         if(INICIO.SelecUnity == false){
             INICIO.GRUPOS = 2;
-            NoTocar.SetActive(true);
             if(INICIO.DenominacionPlayer > 0){
+                NoTocar.SetActive(true);
                 INICIO.GenePlay = false;
                 INICIO.SelecUnity = true;
                 INICIO.SelecUnity2 = false;
@@ -84,8 +84,8 @@ public class Grupos : MonoBehaviour
             
             INICIO.GRUPOS = 3;
             
-            NoTocar.SetActive(true);
             if(INICIO.DenominacionPlayer > 0){
+                NoTocar.SetActive(true);
                 INICIO.GenePlay = false;
                 INICIO.SelecUnity = true;
                 INICIO.SelecUnity2 = false;
@@ -107,8 +107,8 @@ public class Grupos : MonoBehaviour
 
         if(INICIO.SelecUnity == false){
             INICIO.GRUPOS = 4;
-            NoTocar.SetActive(true);
             if(INICIO.DenominacionPlayer > 0){
+                NoTocar.SetActive(true);
                 INICIO.GenePlay = false;
                 INICIO.SelecUnity = true;
                 INICIO.SelecUnity2 = false;
