@@ -1849,7 +1849,7 @@ for (int b = 0; b < DenominacionPlayer; b++)
 {
 	// As in Ciudad, the capacity condition is checked again for every object and each counted
 	// object is renamed "0"; the sum here is of the stored counts named in this condition.
-	if ((UnityEngine.Object)ObjetivoPlayer[b] != (UnityEngine.Object)null && Population > Assasin + Arqueros + Mago1 + Mago2 + Guerreros + Pikeros + Caballero + Caballero2 + Catapulta + Minero + Carpintero + Recolector + Cannon)
+	if ((UnityEngine.Object)ObjetivoPlayer[b] != (UnityEngine.Object)null && Population > Assasin + Titan + Arqueros + Mago1 + Mago2 + Guerreros + Pikeros + Caballero + Caballero2 + Catapulta + Minero + Carpintero + Recolector + Cannon)
 	{
 		if (ObjetivoPlayer[b].name == "Player TITAN(Clone)")
 		{
