@@ -210,13 +210,13 @@ public class ToquGene : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Spawns the unit for Objet and spends one unit of its stock. The prefab is instantiated
-	/// before any stock check, so a clone is created even when the stock is 0. It only gets placed
-	/// and activated when the matching counter is positive.
+	/// Spawns the unit for Objet and spends one unit of its stock. Nothing happens until Start has
+	/// found the rally points. The prefab is instantiated before any stock check; the clone is
+	/// placed and activated when the matching counter is positive, and destroyed otherwise.
 	/// </summary>
 	public virtual void  Bola (  )
 	{
-		if (Objet > 0) {
+		if (Objet > 0 && GeneradorPlayers != null) {
 			INICIO.CIUDADELA  =  false;
 			
 			// Leaving the citadel view resumes time at 1 plus the X1 speed bonus, undoing a pause
@@ -249,6 +249,7 @@ public class ToquGene : MonoBehaviour
 					Gene.SetActive(true);
 				}
 			}
+			if (!Gene.activeSelf) Destroy(Gene);
 			
 			INICIO.SelecConst  =  false;
 			INICIO.SelecUnity4  =  false;
@@ -734,8 +735,8 @@ public class ToquGene : MonoBehaviour
 	
 	public  virtual void  AllTitan (  )
 	{
-		// Bola zeroes Titan on the first pass. Later passes still instantiate a clone that is
-		// never placed or activated.
+		// Bola zeroes Titan on the first pass. Later passes destroy the clone they instantiate
+		// without placing it.
 		int z2 = INICIO.Titan ;
 		
 		for ( int i = 0; i < z2; ++ i )
