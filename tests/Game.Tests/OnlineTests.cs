@@ -138,6 +138,16 @@ public class OnlineTests : GameTest
         Assert.Equal("List", Application.loadedLevelName);
     }
 
+    /// <summary>An attack that must end in the error state, without loading the battle.</summary>
+    static void AttackFails(Action atack)
+    {
+        INICIO.ERROR = false;
+        atack();
+        Host.Run(0.5f);
+        Assert.True(INICIO.ERROR);
+        Assert.NotEqual("Battle", Application.loadedLevelName);
+    }
+
     [Fact]
     public void AttackingARankedPlayerLoadsTheBattleAndAShortRecordIsAnError()
     {
@@ -152,11 +162,7 @@ public class OnlineTests : GameTest
         INI.PlayersList = "Cid";
         PlayerPos cid = Row<PlayerPos>();
         Host.Frame();
-        INICIO.ERROR = false;
-        cid.Atack();
-        Host.Run(0.5f);
-        Assert.True(INICIO.ERROR);
-        Assert.NotEqual("Battle", Application.loadedLevelName);
+        AttackFails(cid.Atack);
         ana.Atack();
         Host.Run(0.5f);
         Assert.Equal("Ana", INICIO.MiPlayerONene);
@@ -178,11 +184,7 @@ public class OnlineTests : GameTest
             INI.PlayersList = rival;
             GeneraText failing = Row<GeneraText>();
             Host.Frame();
-            INICIO.ERROR = false;
-            failing.Atack();
-            Host.Run(0.5f);
-            Assert.True(INICIO.ERROR);
-            Assert.NotEqual("Battle", Application.loadedLevelName);
+            AttackFails(failing.Atack);
         }
         Assert.False(File.Exists(Pmaore1 + "{Dan@1200$3}&"));
         INI.PlayersList = "Ana";
