@@ -1,0 +1,48 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class Barra : MonoBehaviour
+{
+	public UnityEngine.GameObject Fondos;
+	public UnityEngine.GameObject Cam;
+	
+	public  Barra()
+	{
+	}
+
+	public virtual void Start()
+	{
+		// Clearing the shared load operation here means the bar stays hidden until a new load is
+		// assigned after this Start runs.
+		INICIO.@async = null;
+		System.Single b = 0f;
+		UnityEngine.Vector3 ices = ((Component)this).transform.localScale;
+		ices.x = System.Convert.ToSingle(b);
+		((Component)this).transform.localScale = (UnityEngine.Vector3)ices;
+	}
+
+	public virtual void Update()
+	{
+		if (!RuntimeServices.EqualityOperator(INICIO.@async, null))
+		{
+			// The background is hidden from 0.99 on, since async progress can stop short of 1
+			// while scene activation is held back.
+			if (INICIO.@async.progress >= 0.99f)
+				this.Fondos.SetActive(false);
+			else
+				this.Fondos.SetActive(true);
+			// Progress drives the x scale directly, so the bar's full width must be a local scale
+			// of 1.
+			System.Single b = INICIO.@async.progress;
+			UnityEngine.Vector3 cc = ((Component)this).transform.localScale;
+			cc.x = System.Convert.ToSingle(b);
+			((Component)this).transform.localScale = (UnityEngine.Vector3)cc;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
