@@ -19,7 +19,7 @@ public class BAR : MonoBehaviour
 		// Each segment named "Bar (n)" turns red once INICIO.Bar drops below n; e.g. with Bar at 2
 		// the segments 3, 4 and 5 are red. Nothing resets them to green, so the colour stays until
 		// the object is rebuilt.
-		if (INICIO.Bar < 5 && ((GameObject)((Component)this).gameObject).name == "Bar (5)")
+		if (INICIO.Bar < 5 && this.gameObject.name == "Bar (5)")
 		{
 			// Color is a struct, so the copy must be written back to the Image for the change to
 			// show.
@@ -31,7 +31,7 @@ public class BAR : MonoBehaviour
 			lhs.r = s;
 			((Image)this.GetComponent(typeof(Image))).color = lhs;
 		}
-		if (INICIO.Bar < 4 && ((GameObject)((Component)this).gameObject).name == "Bar (4)")
+		if (INICIO.Bar < 4 && this.gameObject.name == "Bar (4)")
 		{
 			Color lhs = ((Image)this.GetComponent(typeof(Image))).color;
 			System.Single uj = 0f;
@@ -41,7 +41,7 @@ public class BAR : MonoBehaviour
 			lhs.r = ul;
 			((Image)this.GetComponent(typeof(Image))).color = lhs;
 		}
-		if (INICIO.Bar < 3 && ((GameObject)((Component)this).gameObject).name == "Bar (3)")
+		if (INICIO.Bar < 3 && this.gameObject.name == "Bar (3)")
 		{
 			Color lhs = ((Image)this.GetComponent(typeof(Image))).color;
 			System.Single un = 0f;
@@ -51,7 +51,7 @@ public class BAR : MonoBehaviour
 			lhs.r = up;
 			((Image)this.GetComponent(typeof(Image))).color = lhs;
 		}
-		if (INICIO.Bar < 2 && ((GameObject)((Component)this).gameObject).name == "Bar (2)")
+		if (INICIO.Bar < 2 && this.gameObject.name == "Bar (2)")
 		{
 			Color lhs = ((Image)this.GetComponent(typeof(Image))).color;
 			System.Single ur = 0f;
@@ -61,7 +61,7 @@ public class BAR : MonoBehaviour
 			lhs.r = ut;
 			((Image)this.GetComponent(typeof(Image))).color = lhs;
 		}
-		if (INICIO.Bar < 1 && ((GameObject)((Component)this).gameObject).name == "Bar (1)")
+		if (INICIO.Bar < 1 && this.gameObject.name == "Bar (1)")
 		{
 			Color lhs = ((Image)this.GetComponent(typeof(Image))).color;
 			System.Single uv = 0f;

@@ -18,9 +18,9 @@ public class Barra : MonoBehaviour
 		// assigned after this Start runs.
 		INICIO.@async = null;
 		System.Single b = 0f;
-		UnityEngine.Vector3 ices = ((Component)this).transform.localScale;
+		UnityEngine.Vector3 ices = this.transform.localScale;
 		ices.x = System.Convert.ToSingle(b);
-		((Component)this).transform.localScale = (UnityEngine.Vector3)ices;
+		this.transform.localScale = ices;
 	}
 
 	public virtual void Update()
@@ -36,9 +36,9 @@ public class Barra : MonoBehaviour
 			// Progress drives the x scale directly, so the bar's full width must be a local scale
 			// of 1.
 			System.Single b = INICIO.@async.progress;
-			UnityEngine.Vector3 cc = ((Component)this).transform.localScale;
+			UnityEngine.Vector3 cc = this.transform.localScale;
 			cc.x = System.Convert.ToSingle(b);
-			((Component)this).transform.localScale = (UnityEngine.Vector3)cc;
+			this.transform.localScale = cc;
 		}
 	}
 

@@ -15,7 +15,7 @@ public class BarraLoad : MonoBehaviour
 		System.Single b = 0f;
 		UnityEngine.Vector3 ices = this.Barra.transform.localScale;
 		ices.x = b;
-		this.Barra.transform.localScale = (UnityEngine.Vector3)ices;
+		this.Barra.transform.localScale = ices;
 	}
 
 	public virtual void Update()
@@ -25,7 +25,7 @@ public class BarraLoad : MonoBehaviour
 		System.Single b = System.Convert.ToSingle(INICIO.BarraLoad);
 		UnityEngine.Vector3 p = this.Barra.transform.localScale;
 		p.x = b;
-		this.Barra.transform.localScale = (UnityEngine.Vector3)p;
+		this.Barra.transform.localScale = p;
 	}
 
 	public virtual void Main()

@@ -19,11 +19,11 @@ public class Barraca : MonoBehaviour
 	{
 		// Integer division drops the remainder, e.g. 10 / 3 gives 3.
 		this.a = INICIO.AlmacenGeneral / 3;
-		if (((GameObject)((Component)this).gameObject).name == "PreciosBarraca")
+		if (this.gameObject.name == "PreciosBarraca")
 		{
 			((Text)this.GetComponent(typeof(Text))).text = (INICIO.Population * 27) + string.Empty;
 		}
-		if (((GameObject)((Component)this).gameObject).name == "PreciosAlmacen")
+		if (this.gameObject.name == "PreciosAlmacen")
 		{
 			((Text)this.GetComponent(typeof(Text))).text = this.a + string.Empty;
 		}

@@ -15,9 +15,9 @@ public class Barreo : MonoBehaviour
 		// Same reset as Barra: a load started before this Start runs will not be shown.
 		INICIO.@async = null;
 		System.Single b = 0f;
-		UnityEngine.Vector3 p = ((Component)this).transform.localScale;
+		UnityEngine.Vector3 p = this.transform.localScale;
 		p.x = System.Convert.ToSingle(b);
-		((Component)this).transform.localScale = (UnityEngine.Vector3)p;
+		this.transform.localScale = p;
 	}
 
 	public virtual void Update()
@@ -25,9 +25,9 @@ public class Barreo : MonoBehaviour
 		if (!RuntimeServices.EqualityOperator(INICIO.@async, null))
 		{
 			System.Single b = INICIO.@async.progress;
-			UnityEngine.Vector3 cc = ((Component)this).transform.localScale;
+			UnityEngine.Vector3 cc = this.transform.localScale;
 			cc.x = System.Convert.ToSingle(b);
-			((Component)this).transform.localScale = (UnityEngine.Vector3)cc;
+			this.transform.localScale = cc;
 		}
 	}
 

@@ -26,10 +26,10 @@ public class BorraNoCOl : MonoBehaviour
 	{
 		// Runs every physics step while overlapping, so the object goes on the first step it
 		// touches a Player- or Finish-tagged collider.
-		if (((Component)a).tag == "Player" || ((Component)a).tag == "Finish")
+		if (a.tag == "Player" || a.tag == "Finish")
 			Destroy(this.gameObject);
 		// Toc is only ever set to true here, never cleared.
-		if (((Component)a).name == "Isla")
+		if (a.name == "Isla")
 			this.Toc = true;
 	}
 

@@ -20,7 +20,7 @@ public class BorraNoCOl2 : MonoBehaviour
 
 	public virtual void OnTriggerStay(Collider a)
 	{
-		if (((Component)a).tag == "Player" || ((Component)a).tag == "Finish")
+		if (a.tag == "Player" || a.tag == "Finish")
 			Destroy(this.gameObject);
 	}
 

@@ -26,7 +26,7 @@ public class BtnDefen : MonoBehaviour
 		System.Boolean c = true;
 		// The object's name picks which pause group it mirrors; a name other than Stop (1) to Stop
 		// (4) leaves both buttons untouched.
-		if (((GameObject)((Component)this).gameObject).name == "Stop (1)")
+		if (this.gameObject.name == "Stop (1)")
 		{
 			// While the group is paused Btn1 is shown in place of Btn, so exactly one of the pair
 			// is active.
@@ -41,7 +41,7 @@ public class BtnDefen : MonoBehaviour
 				this.Btn1.SetActive(false);
 			}
 		}
-		if (((GameObject)((Component)this).gameObject).name == "Stop (2)")
+		if (this.gameObject.name == "Stop (2)")
 		{
 			if (INICIO.GrupoPausa2 == c)
 			{
@@ -54,7 +54,7 @@ public class BtnDefen : MonoBehaviour
 				this.Btn1.SetActive(false);
 			}
 		}
-		if (((GameObject)((Component)this).gameObject).name == "Stop (3)")
+		if (this.gameObject.name == "Stop (3)")
 		{
 			if (INICIO.GrupoPausa3 == c)
 			{
@@ -67,7 +67,7 @@ public class BtnDefen : MonoBehaviour
 				this.Btn1.SetActive(false);
 			}
 		}
-		if (((GameObject)((Component)this).gameObject).name == "Stop (4)")
+		if (this.gameObject.name == "Stop (4)")
 		{
 			if (INICIO.GrupoPausa4 == c)
 			{

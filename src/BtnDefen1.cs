@@ -25,8 +25,8 @@ public class BtnDefen1 : MonoBehaviour
 	{
 		// Only the touched collider's object is destroyed, not this one, so one sweep can clear
 		// several pickups.
-		if (((Component)c).tag == "Snow" || ((Component)c).tag == "Bayas" || ((Component)c).tag == "Madera" || ((Component)c).tag == "Gold" || ((Component)c).tag == "Gain")
-			Destroy(((Component)c).gameObject);
+		if (c.tag == "Snow" || c.tag == "Bayas" || c.tag == "Madera" || c.tag == "Gold" || c.tag == "Gain")
+			Destroy(c.gameObject);
 	}
 
 	public virtual void Main()

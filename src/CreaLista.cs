@@ -70,7 +70,7 @@ public class CreaLista : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (Convert.ToString(((TextMesh)GetComponent(typeof(TextMesh))).text) != "Nada" && Ana != true)
+		if (((TextMesh)GetComponent(typeof(TextMesh))).text != "Nada" && Ana != true)
 		{
 			// Temp.txt is deleted right after reading, so the list is parsed once per download;
 			// line 0 is skipped and the remaining lines are joined with no separator.
@@ -111,7 +111,7 @@ public class CreaLista : MonoBehaviour
 		INI.ccc = string.Empty;
 		for (int i = 0; i < Listados.Length; i++)
 		{
-			if (Convert.ToString(Listados.Substring(i, 1)) != "@")
+			if (Listados.Substring(i, 1) != "@")
 			{
 				continue;
 			}
@@ -120,7 +120,7 @@ public class CreaLista : MonoBehaviour
 				// Each score is the text between "@" and the next "$"; Cambia counts records and
 				// is used as the loop bound everywhere below.
 				Puntos[(int)Cambia] = Listados.Substring(i + 1, j);
-				if (Convert.ToString(Listados.Substring(j + i + 1, 1)) == "$")
+				if (Listados.Substring(j + i + 1, 1) == "$")
 				{
 					j = Listados.Length;
 					Cambia += 1f;
@@ -129,7 +129,7 @@ public class CreaLista : MonoBehaviour
 		}
 		// Equal scores get a growing 1E-05 offset so that later matching by score text can tell
 		// them apart; k and l reset to 0 so earlier entries are compared again after a change.
-		for (int k = 0; (float)k < Cambia; k++)
+		for (int k = 0; k < Cambia; k++)
 		{
 			PuntoDobles[k] = Puntos[k];
 			for (int l = 0; l < k; l++)
@@ -146,7 +146,7 @@ public class CreaLista : MonoBehaviour
 		}
 		for (int m = 0; m < Listados.Length; m++)
 		{
-			if (Convert.ToString(Listados.Substring(m, 1)) != "{")
+			if (Listados.Substring(m, 1) != "{")
 			{
 				continue;
 			}
@@ -155,7 +155,7 @@ public class CreaLista : MonoBehaviour
 				// A name is the text between "{" and the next "@", so names are expected in the
 				// same order as scores.
 				Player[CambiaPlayer] = Listados.Substring(m + 1, n);
-				if (Convert.ToString(Listados.Substring(n + m + 1, 1)) == "@")
+				if (Listados.Substring(n + m + 1, 1) == "@")
 				{
 					n = Listados.Length;
 					CambiaPlayer++;
@@ -165,7 +165,7 @@ public class CreaLista : MonoBehaviour
 		CambiaPlayer = 0;
 		for (int num = 0; num < Listados.Length; num++)
 		{
-			if (Convert.ToString(Listados.Substring(num, 1)) != "$")
+			if (Listados.Substring(num, 1) != "$")
 			{
 				continue;
 			}
@@ -174,11 +174,11 @@ public class CreaLista : MonoBehaviour
 				// A flag is the text between "$" and the next "}" and must parse as an int in
 				// Concordar.
 				FLAGS[CambiaPlayer] = Listados.Substring(num + 1, num2);
-				if (!(Convert.ToString(Listados.Substring(num2 + num + 1, 1)) == "}"))
+				if (!(Listados.Substring(num2 + num + 1, 1) == "}"))
 				{
 					continue;
 				}
-				if (Convert.ToString(Listados.Substring(num2 + num + 2, 1)) == "&")
+				if (Listados.Substring(num2 + num + 2, 1) == "&")
 				{
 					VS[CambiaPlayer] = "1";
 				}
@@ -195,14 +195,14 @@ public class CreaLista : MonoBehaviour
 	{
 		// Scores are negated before sorting so that an ascending sort gives highest first, e.g.
 		// 300,120 become -300,-120 and then 300,120 again.
-		for (int i = 0; (float)i < Cambia; i++)
+		for (int i = 0; i < Cambia; i++)
 		{
 			Punto[i] = float.Parse(Puntos[i]) * -1;
 		}
 		// The whole array is sorted, so any slots past Cambia hold 0 and sort after the valid
 		// negative values.
 		Array.Sort(Punto);
-		for (int j = 0; (float)j < Cambia; j++)
+		for (int j = 0; j < Cambia; j++)
 		{
 			Punto[j] = Punto[j] * -1f;
 		}
@@ -210,9 +210,9 @@ public class CreaLista : MonoBehaviour
 
 	public virtual void Concordar()
 	{
-		for (int i = 0; (float)i < Cambia; i++)
+		for (int i = 0; i < Cambia; i++)
 		{
-			for (int j = 0; (float)j < Cambia; j++)
+			for (int j = 0; j < Cambia; j++)
 			{
 				// Records are matched to sorted slots by comparing score text, which relies on the
 				// offsets making scores unique.
@@ -306,17 +306,17 @@ public class CreaLista : MonoBehaviour
 
 	public virtual void Retorno()
 	{
-		for (int i = 0; (float)i < Cambia; i++)
+		for (int i = 0; i < Cambia; i++)
 		{
 			// For each repeated name the later entry is removed by shifting the rest down; the
 			// highest score stays because the list is already sorted.
-			for (int j = i + 1; (float)j < Cambia; j++)
+			for (int j = i + 1; j < Cambia; j++)
 			{
 				if (!(Players[i] == Players[j]))
 				{
 					continue;
 				}
-				for (int k = j; (float)k < Cambia; k++)
+				for (int k = j; k < Cambia; k++)
 				{
 					Players[k] = Players[k + 1];
 					Punto[k] = Punto[k + 1];
@@ -328,7 +328,7 @@ public class CreaLista : MonoBehaviour
 				Cambia -= 1f;
 			}
 		}
-		for (int l = 0; (float)l < Cambia; l++)
+		for (int l = 0; l < Cambia; l++)
 		{
 			if (Players[l] == INICIO.MiPlayerON)
 			{

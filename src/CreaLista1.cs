@@ -74,13 +74,13 @@ public class CreaLista1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (Convert.ToString(((TextMesh)GetComponent(typeof(TextMesh))).text) != "Nada" && Ana != true)
+		if (((TextMesh)GetComponent(typeof(TextMesh))).text != "Nada" && Ana != true)
 		{
 			string[] array = File.ReadAllLines(RuntimeServices.op_Addition(Application.persistentDataPath, "/Temp.txt"));
 			for (int i = 1; i < array.Length; i++)
 			{
 				// Only lines ending in "&" are kept, so every record here has flag "1".
-				if (Convert.ToString(array[i].Substring(array[i].Length - 1, 1)) == "&")
+				if (array[i].Substring(array[i].Length - 1, 1) == "&")
 				{
 					Listados = RuntimeServices.op_Addition(Listados, array[i]);
 				}
@@ -114,14 +114,14 @@ public class CreaLista1 : MonoBehaviour
 		INI.ccc = string.Empty;
 		for (int i = 0; i < Listados.Length; i++)
 		{
-			if (Convert.ToString(Listados.Substring(i, 1)) != "@")
+			if (Listados.Substring(i, 1) != "@")
 			{
 				continue;
 			}
 			for (int j = 0; j < Listados.Length; j++)
 			{
 				Puntos[(int)Cambia] = Listados.Substring(i + 1, j);
-				if (Convert.ToString(Listados.Substring(j + i + 1, 1)) == "$")
+				if (Listados.Substring(j + i + 1, 1) == "$")
 				{
 					j = Listados.Length;
 					Cambia += 1f;
@@ -130,21 +130,21 @@ public class CreaLista1 : MonoBehaviour
 		}
 		// Every score gets a distinct growing offset, not only duplicates, so all score texts
 		// differ; doubles keep the offset on scores of 2000 and more, where a float loses it.
-		for (int k = 0; (float)k < Cambia; k++)
+		for (int k = 0; k < Cambia; k++)
 		{
 			Decimales += 1E-05f;
 			Puntos[k] = RuntimeServices.op_Addition(double.Parse(Puntos[k]) + Decimales, string.Empty);
 		}
 		for (int l = 0; l < Listados.Length; l++)
 		{
-			if (Convert.ToString(Listados.Substring(l, 1)) != "{")
+			if (Listados.Substring(l, 1) != "{")
 			{
 				continue;
 			}
 			for (int m = 0; m < Listados.Length; m++)
 			{
 				Player[CambiaPlayer] = Listados.Substring(l + 1, m);
-				if (Convert.ToString(Listados.Substring(m + l + 1, 1)) == "@")
+				if (Listados.Substring(m + l + 1, 1) == "@")
 				{
 					m = Listados.Length;
 					CambiaPlayer++;
@@ -154,18 +154,18 @@ public class CreaLista1 : MonoBehaviour
 		CambiaPlayer = 0;
 		for (int n = 0; n < Listados.Length; n++)
 		{
-			if (Convert.ToString(Listados.Substring(n, 1)) != "$")
+			if (Listados.Substring(n, 1) != "$")
 			{
 				continue;
 			}
 			for (int num = 0; num < Listados.Length; num++)
 			{
 				FLAGS[CambiaPlayer] = Listados.Substring(n + 1, num);
-				if (!(Convert.ToString(Listados.Substring(num + n + 1, 1)) == "}"))
+				if (!(Listados.Substring(num + n + 1, 1) == "}"))
 				{
 					continue;
 				}
-				if (Convert.ToString(Listados.Substring(num + n + 2, 1)) == "&")
+				if (Listados.Substring(num + n + 2, 1) == "&")
 				{
 					VS[CambiaPlayer] = "1";
 				}
@@ -180,12 +180,12 @@ public class CreaLista1 : MonoBehaviour
 
 	public virtual void Ordena()
 	{
-		for (int i = 0; (float)i < Cambia; i++)
+		for (int i = 0; i < Cambia; i++)
 		{
 			Punto[i] = double.Parse(Puntos[i]) * -1;
 		}
 		Array.Sort(Punto);
-		for (int j = 0; (float)j < Cambia; j++)
+		for (int j = 0; j < Cambia; j++)
 		{
 			Punto[j] = Punto[j] * -1f;
 		}
@@ -193,9 +193,9 @@ public class CreaLista1 : MonoBehaviour
 
 	public virtual void Concordar()
 	{
-		for (int i = 0; (float)i < Cambia; i++)
+		for (int i = 0; i < Cambia; i++)
 		{
-			for (int j = 0; (float)j < Cambia; j++)
+			for (int j = 0; j < Cambia; j++)
 			{
 				// Besides matching score text, a record with a null score is skipped.
 				if (Puntos[i] != null && !RuntimeServices.EqualityOperator(Flags[j], null) && Puntos[i] == RuntimeServices.op_Addition(Punto[j], string.Empty))
@@ -284,15 +284,15 @@ public class CreaLista1 : MonoBehaviour
 
 	public virtual void Retorno()
 	{
-		for (int i = 0; (float)i < Cambia; i++)
+		for (int i = 0; i < Cambia; i++)
 		{
-			for (int j = i + 1; (float)j < Cambia; j++)
+			for (int j = i + 1; j < Cambia; j++)
 			{
 				if (!(Players[i] == Players[j]))
 				{
 					continue;
 				}
-				for (int k = j; (float)k < Cambia; k++)
+				for (int k = j; k < Cambia; k++)
 				{
 					Players[k] = Players[k + 1];
 					Punto[k] = Punto[k + 1];
@@ -304,7 +304,7 @@ public class CreaLista1 : MonoBehaviour
 				Cambia -= 1f;
 			}
 		}
-		for (int l = 0; (float)l < Cambia; l++)
+		for (int l = 0; l < Cambia; l++)
 		{
 			if (Players[l] == INICIO.MiPlayerON)
 			{

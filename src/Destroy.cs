@@ -15,8 +15,8 @@ public class Destroy : MonoBehaviour
   {
     // Unity's overloaded == also reports a destroyed object as null, so this removes the object
     // the frame after FTPList is destroyed.
-    if ((UnityEngine.Object)this.FTPList == (UnityEngine.Object)null)
-      UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+    if (this.FTPList == null)
+      UnityEngine.Object.Destroy(this.gameObject);
   }
   public virtual void Main()
   {

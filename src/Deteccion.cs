@@ -27,28 +27,28 @@ public class Deteccion : MonoBehaviour
       {
         // Only these exact object names count as player weapons, so a renamed prefab or a
         // "(Clone)" suffix skips the hit.
-        if (((UnityEngine.Object)this.gameObject).name == "ARMAFlechaT" || ((UnityEngine.Object)this.gameObject).name == "ARMAFlecha" || ((UnityEngine.Object)this.gameObject).name == "ARMAFlecha2" || ((UnityEngine.Object)this.gameObject).name == "ARMA" || ((UnityEngine.Object)this.gameObject).name == "ARMABola")
+        if (this.gameObject.name == "ARMAFlechaT" || this.gameObject.name == "ARMAFlecha" || this.gameObject.name == "ARMAFlecha2" || this.gameObject.name == "ARMA" || this.gameObject.name == "ARMABola")
         {
-          if ((UnityEngine.Object)this.Party != (UnityEngine.Object)null)
+          if (this.Party != null)
           {
-            UnityEngine.GameObject gameObject = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Party, this.gameObject.transform.position, this.rot);
+            UnityEngine.GameObject gameObject = UnityEngine.Object.Instantiate(this.Party, this.gameObject.transform.position, this.rot);
             this.d = true;
           }
           // The weapon is destroyed even when Party is unset; only the effect is optional.
-          UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+          UnityEngine.Object.Destroy(this.gameObject);
         }
       }
       if (c.tag == "Target")
       {
-        if (((UnityEngine.Object)this.gameObject).name == "ARMAEne" || ((UnityEngine.Object)this.gameObject).name == "ARMAEne2" || ((UnityEngine.Object)this.gameObject).name == "ARMAEneBola")
+        if (this.gameObject.name == "ARMAEne" || this.gameObject.name == "ARMAEne2" || this.gameObject.name == "ARMAEneBola")
         {
-          if ((UnityEngine.Object)this.Party != (UnityEngine.Object)null)
+          if (this.Party != null)
           {
             // The effect spawns at the weapon's position with identity rotation.
-            UnityEngine.GameObject gameObject = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Party, this.gameObject.transform.position, this.rot);
+            UnityEngine.GameObject gameObject = UnityEngine.Object.Instantiate(this.Party, this.gameObject.transform.position, this.rot);
             this.d = true;
           }
-          UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+          UnityEngine.Object.Destroy(this.gameObject);
         }
       }
     }

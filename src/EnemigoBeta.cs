@@ -345,7 +345,7 @@ public class EnemigoBeta : MonoBehaviour {
                     Energia = 0;//Energia cero
                     Muerto = true;//Muerto esta ON
                     if (Horse == false) INICIO.ENEMIGOS--;//Menos uno
-                    GameObject Explota = (GameObject)Instantiate(EXPLO, this.gameObject.transform.position, rot);//Clon hacia una posición
+                    GameObject Explota = Instantiate(EXPLO, this.gameObject.transform.position, rot);//Clon hacia una posición
                         if (Horse == false) INICIO.ENEMIGOSRestar--;
                         // Without reinforcements, each kill also lowers the objective count.
                         if (INICIO.Refuerzos == false && Horse == false) INICIO.ObjetivoEnemigos--;//Resta enemigos targert, con esto acaba rapido level

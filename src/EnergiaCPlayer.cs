@@ -90,7 +90,7 @@ public class EnergiaCPlayer : MonoBehaviour
 		{
 			if (Madera == flag)
 			{
-				GameObject gameObject = (GameObject)Instantiate(Tocon, this.gameObject.transform.position, rot);
+				GameObject gameObject = Instantiate(Tocon, this.gameObject.transform.position, rot);
 			}
 			INICIO.Denominacion--;
 			INICIO.ENEMIGOSRestar--;
@@ -146,9 +146,9 @@ public class EnergiaCPlayer : MonoBehaviour
 					Muerto = true;
 					if (Madera == flag)
 					{
-						GameObject gameObject = (GameObject)Instantiate(Tocon, this.gameObject.transform.position, rot);
+						GameObject gameObject = Instantiate(Tocon, this.gameObject.transform.position, rot);
 					}
-					GameObject anObject = (GameObject)Instantiate(EXPLO, this.gameObject.transform.position, rot);
+					GameObject anObject = Instantiate(EXPLO, this.gameObject.transform.position, rot);
 					INICIO.ENEMIGOS--;
 					if (Muro == flag)
 					{
@@ -187,10 +187,10 @@ public class EnergiaCPlayer : MonoBehaviour
 			// for the next cycle.
 			GameObject soldado = SoldadoENE;
 			yield return new WaitForSeconds(TiempoGeneradoINI);
-			GameObject gameObject = (GameObject)Instantiate(soldado, this.gameObject.transform.position, rot);
+			GameObject gameObject = Instantiate(soldado, this.gameObject.transform.position, rot);
 			// The int form of Random.Range excludes its upper bound, so the offset is -9 to 8
 			// units on x and z.
-			gameObject.transform.Translate((float)UnityEngine.Random.Range(-9, 9), (float)0, (float)UnityEngine.Random.Range(-9, 9));
+			gameObject.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
 			INICIO.ENEMIGOS++;
 			INICIO.Reseteo = true;
 			INICIO.Reset = true;

@@ -75,7 +75,7 @@ public class EsperaIMagen : MonoBehaviour
 			{
 				// Vector4 converts to Color, and a green channel of 2 lies outside the usual 0 to
 				// 1 range.
-				GetComponent<Image>().color = new Vector4((float)0, (float)2, (float)0, (float)1);
+				GetComponent<Image>().color = new Vector4(0, 2, 0, 1);
 				if (INICIO.SelecUnity == flag)
 				{
 					a.SetActive(true);
@@ -89,14 +89,14 @@ public class EsperaIMagen : MonoBehaviour
 			}
 			else
 			{
-				GetComponent<Image>().color = new Vector4((float)1, (float)1, (float)1, (float)1);
+				GetComponent<Image>().color = new Vector4(1, 1, 1, 1);
 			}
 		}
 		if (gameObject.name == "Grupo (2)")
 		{
 			if (INICIO.GRUPOS == 2)
 			{
-				GetComponent<Image>().color = new Vector4((float)0, (float)2, (float)0, (float)1);
+				GetComponent<Image>().color = new Vector4(0, 2, 0, 1);
 				if (INICIO.SelecUnity == flag)
 				{
 					a.SetActive(true);
@@ -110,7 +110,7 @@ public class EsperaIMagen : MonoBehaviour
 			}
 			else
 			{
-				GetComponent<Image>().color = new Vector4((float)1, (float)1, (float)1, (float)1);
+				GetComponent<Image>().color = new Vector4(1, 1, 1, 1);
 			}
 		}
 		if (gameObject.name == "Defensivo1")
@@ -229,7 +229,7 @@ public class EsperaIMagen : MonoBehaviour
 	{
 		INICIO.NoReclutar = true;
 		INICIO.Recluta = false;
-		Time.timeScale = (float)(1 + INICIO.X1);
+		Time.timeScale = 1 + INICIO.X1;
 		INICIO.DetenGrupo = true;
 		INICIO.SelecUnity = false;
 		INICIO.ObjetivoTemporal1 = null;
@@ -239,7 +239,7 @@ public class EsperaIMagen : MonoBehaviour
 	{
 		INICIO.NoReclutar = true;
 		INICIO.Recluta = false;
-		Time.timeScale = (float)(1 + INICIO.X1);
+		Time.timeScale = 1 + INICIO.X1;
 		INICIO.DetenGrupo = true;
 		INICIO.SelecUnity = false;
 		INICIO.ObjetivoTemporal2 = null;
@@ -251,7 +251,7 @@ public class EsperaIMagen : MonoBehaviour
 	public virtual void stopArmas1()
 	{
 		INICIO.Recluta = false;
-		Time.timeScale = (float)(1 + INICIO.X1);
+		Time.timeScale = 1 + INICIO.X1;
 		INICIO.GrupoPausa1 = true;
 		INICIO.DetenGrupo = true;
 		INICIO.SelecUnity = false;
@@ -260,7 +260,7 @@ public class EsperaIMagen : MonoBehaviour
 	public virtual void stopArmas2()
 	{
 		INICIO.Recluta = false;
-		Time.timeScale = (float)(1 + INICIO.X1);
+		Time.timeScale = 1 + INICIO.X1;
 		INICIO.GrupoPausa2 = true;
 		INICIO.DetenGrupo = true;
 		INICIO.SelecUnity = false;
@@ -269,7 +269,7 @@ public class EsperaIMagen : MonoBehaviour
 	public virtual void stopArmas3()
 	{
 		INICIO.Recluta = false;
-		Time.timeScale = (float)(1 + INICIO.X1);
+		Time.timeScale = 1 + INICIO.X1;
 		INICIO.GrupoPausa3 = true;
 		INICIO.DetenGrupo = true;
 		INICIO.SelecUnity = false;
@@ -278,7 +278,7 @@ public class EsperaIMagen : MonoBehaviour
 	public virtual void stopArmas4()
 	{
 		INICIO.Recluta = false;
-		Time.timeScale = (float)(1 + INICIO.X1);
+		Time.timeScale = 1 + INICIO.X1;
 		INICIO.GrupoPausa4 = true;
 		INICIO.DetenGrupo = true;
 		INICIO.SelecUnity = false;
@@ -287,7 +287,7 @@ public class EsperaIMagen : MonoBehaviour
 	public virtual void stopArmasA1()
 	{
 		INICIO.Recluta = false;
-		Time.timeScale = (float)(1 + INICIO.X1);
+		Time.timeScale = 1 + INICIO.X1;
 		INICIO.GrupoPausa1 = false;
 		INICIO.DetenGrupo = true;
 		INICIO.SelecUnity = false;
@@ -296,7 +296,7 @@ public class EsperaIMagen : MonoBehaviour
 	public virtual void stopArmasA2()
 	{
 		INICIO.Recluta = false;
-		Time.timeScale = (float)(1 + INICIO.X1);
+		Time.timeScale = 1 + INICIO.X1;
 		INICIO.GrupoPausa2 = false;
 		INICIO.DetenGrupo = true;
 		INICIO.SelecUnity = false;
@@ -305,7 +305,7 @@ public class EsperaIMagen : MonoBehaviour
 	public virtual void stopArmasA3()
 	{
 		INICIO.Recluta = false;
-		Time.timeScale = (float)(1 + INICIO.X1);
+		Time.timeScale = 1 + INICIO.X1;
 		INICIO.GrupoPausa3 = false;
 		INICIO.DetenGrupo = true;
 		INICIO.SelecUnity = false;
@@ -314,7 +314,7 @@ public class EsperaIMagen : MonoBehaviour
 	public virtual void stopArmasA4()
 	{
 		INICIO.Recluta = false;
-		Time.timeScale = (float)(1 + INICIO.X1);
+		Time.timeScale = 1 + INICIO.X1;
 		INICIO.GrupoPausa4 = false;
 		INICIO.DetenGrupo = true;
 		INICIO.SelecUnity = false;

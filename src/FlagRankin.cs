@@ -23,7 +23,7 @@ public class FlagRankin : MonoBehaviour
 				INICIO.FLAGRanking = 1;
 			GetComponent<UnityEngine.UI.Image>().sprite = Flags[INICIO.FLAGRanking];
 		}
-		if ((UnityEngine.Object)TITUL != null && TITUL.GetComponent<UnityEngine.UI.Text>().text == INICIO.MiPlayerON)
+		if (TITUL != null && TITUL.GetComponent<UnityEngine.UI.Text>().text == INICIO.MiPlayerON)
 		{
 			if (INICIO.FLAG >= Flags.Length)
 				INICIO.FLAG = 1;

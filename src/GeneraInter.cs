@@ -35,7 +35,7 @@ public class GeneraInter : MonoBehaviour
 
 	public virtual IEnumerator Lanzando()
 	{
-		GameObject gameObject = (GameObject)Instantiate(Objetivo, this.gameObject.transform.position, rot);
+		GameObject gameObject = Instantiate(Objetivo, this.gameObject.transform.position, rot);
 		gameObject.transform.LookAt(MiraX.transform);
 		int num = 0;
 		Quaternion quaternion = gameObject.transform.rotation;

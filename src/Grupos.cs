@@ -45,7 +45,7 @@ public class Grupos : MonoBehaviour
 
         }else{
             // Game speed returns to 1 plus X1, so X1 = 2 gives a timeScale of 3.
-            Time.timeScale = (float)(1 + INICIO.X1);
+            Time.timeScale = 1 + INICIO.X1;
             INICIO.SelecUnity = false;
             NoTocar.SetActive(false);
 
@@ -71,7 +71,7 @@ public class Grupos : MonoBehaviour
             
 
         }else{
-            Time.timeScale = (float)(1 + INICIO.X1);
+            Time.timeScale = 1 + INICIO.X1;
             INICIO.SelecUnity = false;
             NoTocar.SetActive(false);
 
@@ -96,7 +96,7 @@ public class Grupos : MonoBehaviour
             
 
         }else{
-            Time.timeScale = (float)(1 + INICIO.X1);
+            Time.timeScale = 1 + INICIO.X1;
             INICIO.SelecUnity = false;
             NoTocar.SetActive(false);
            
@@ -120,7 +120,7 @@ public class Grupos : MonoBehaviour
            
 
         }else{
-            Time.timeScale = (float)(1 + INICIO.X1);
+            Time.timeScale = 1 + INICIO.X1;
             INICIO.SelecUnity = false;
             NoTocar.SetActive(false);
             

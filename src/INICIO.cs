@@ -1147,7 +1147,7 @@ if (UnityEngine.Application.loadedLevelName == "Battle")
 FOG.SetActive(true);
 X1 = 0;
 // Resets speed to normal together with X1 = 0 above, so the x1 toggle starts from the 1x state.
-UnityEngine.Time.timeScale = (float)1;
+UnityEngine.Time.timeScale = 1;
 if (CamMov == 0)
 {
 	CamMov = 1;
@@ -1242,7 +1242,7 @@ if (BtnCiudadela != null)
 	Ciudadela.SetActive(CIUDADELA);
 	BtnCiudadela.SetActive(!CIUDADELA);
 }
-((UnityEngine.UI.Text)(object)Alma.GetComponent(typeof(UnityEngine.UI.Text))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition((object)AlmacenGeneral, string.Empty);
+((UnityEngine.UI.Text)Alma.GetComponent(typeof(UnityEngine.UI.Text))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(AlmacenGeneral, string.Empty);
 GOLD.GetComponent<UnityEngine.UI.Text>().text = Gold.ToString();
 WOOD.GetComponent<UnityEngine.UI.Text>().text = Wood.ToString();
 IRON.GetComponent<UnityEngine.UI.Text>().text = Iron.ToString();
@@ -1316,7 +1316,7 @@ int ir = 0;
 while (ir < Denominacion)
 {
 	Objetivo[ir] = UnityEngine.GameObject.FindWithTag("Finish");
-	if ((UnityEngine.Object)Objetivo[ir] != (UnityEngine.Object)null)
+	if (Objetivo[ir] != null)
 	{
 		Objetivo[ir].tag = "Construction";
 	}
@@ -1326,10 +1326,10 @@ while (ir < Denominacion)
 // Example: with three "Construction" objects and 900 slots, slots 0 to 2 get those objects, now
 // tagged "Finish", and slots 3 to 899 are set to null, which overwrites earlier results.
 int i = 0;
-while (i < ((System.Array)Objetivo).Length)
+while (i < Objetivo.Length)
 {
 	Objetivo[i] = UnityEngine.GameObject.FindWithTag("Construction");
-	if ((UnityEngine.Object)Objetivo[i] != (UnityEngine.Object)null)
+	if (Objetivo[i] != null)
 	{
 		Objetivo[i].tag = "Finish";
 	}
@@ -1339,20 +1339,20 @@ while (i < ((System.Array)Objetivo).Length)
 // list.
 if (Reseteo == false) {
 int it = 0;
-while (it < ((System.Array)ObjetivoRecursos).Length)
+while (it < ObjetivoRecursos.Length)
 {
 	ObjetivoRecursos[it] = UnityEngine.GameObject.FindWithTag("Rubble");
-	if ((UnityEngine.Object)ObjetivoRecursos[it] != (UnityEngine.Object)null)
+	if (ObjetivoRecursos[it] != null)
 	{
 		ObjetivoRecursos[it].tag = "Gain";
 	}
 	it++;
 }
 int itg = 0;
-while (itg < ((System.Array)ObjetivoRecursos4).Length)
+while (itg < ObjetivoRecursos4.Length)
 {
 	ObjetivoRecursos4[itg] = UnityEngine.GameObject.FindWithTag("Oro");
-	if ((UnityEngine.Object)ObjetivoRecursos4[itg] != (UnityEngine.Object)null)
+	if (ObjetivoRecursos4[itg] != null)
 	{
 		ObjetivoRecursos4[itg].tag = "Gold";
 	}
@@ -1360,22 +1360,22 @@ while (itg < ((System.Array)ObjetivoRecursos4).Length)
 }
 // Splits the resource scans across a pause; analizando stays true throughout, so Update does not
 // start another Analisis in the meantime.
-yield return new UnityEngine.WaitForSeconds((float)1);
+yield return new UnityEngine.WaitForSeconds(1);
 int its = 0;
-while (its < ((System.Array)ObjetivoRecursos2).Length)
+while (its < ObjetivoRecursos2.Length)
 {
 	ObjetivoRecursos2[its] = UnityEngine.GameObject.FindWithTag("Arbol");
-	if ((UnityEngine.Object)ObjetivoRecursos2[its] != (UnityEngine.Object)null)
+	if (ObjetivoRecursos2[its] != null)
 	{
 		ObjetivoRecursos2[its].tag = "Madera";
 	}
 	its++;
 }
 int its2 = 0;
-while (its2 < ((System.Array)ObjetivoRecursos3).Length)
+while (its2 < ObjetivoRecursos3.Length)
 {
 	ObjetivoRecursos3[its2] = UnityEngine.GameObject.FindWithTag("Bush");
-	if ((UnityEngine.Object)ObjetivoRecursos3[its2] != (UnityEngine.Object)null)
+	if (ObjetivoRecursos3[its2] != null)
 	{
 		ObjetivoRecursos3[its2].tag = "Bayas";
 	}
@@ -1402,10 +1402,10 @@ START = true;
 analizandoPlayers = true;
 for (int b = 0; b < DenominacionPlayer; b++)
 {
-	if ((UnityEngine.Object)ObjetivoPlayer[b] == (UnityEngine.Object)null)
+	if (ObjetivoPlayer[b] == null)
 	{
 		ObjetivoPlayer[b] = UnityEngine.GameObject.FindWithTag("Player");
-		if ((UnityEngine.Object)ObjetivoPlayer[b] != (UnityEngine.Object)null)
+		if (ObjetivoPlayer[b] != null)
 		{
 			ObjetivoPlayer[b].tag = "Target";
 		}
@@ -1439,7 +1439,7 @@ if (!(Puntos < 1000 + (20 * NIVEL)))
 }
 // Time is frozen here; Loader sets timeScale back to 1 before its wait, otherwise its scaled-time
 // wait would never end.
-UnityEngine.Time.timeScale = (float)0;
+UnityEngine.Time.timeScale = 0;
 STOPTodo = true;
 ZoomXs = 20;
 EstadoBatalla = 2;
@@ -1448,7 +1448,7 @@ EstadoBatalla = 2;
 // survivors are skipped.
 for (int b = 0; b < DenominacionPlayer; b++)
 {
-	if ((UnityEngine.Object)ObjetivoPlayer[b] != (UnityEngine.Object)null && Population > Assasin + Titan + Arqueros + Mago1 + Mago2 + Guerreros + Pikeros + Caballero + Caballero2 + Catapulta + Minero + Carpintero + Recolector + Cannon)
+	if (ObjetivoPlayer[b] != null && Population > Assasin + Titan + Arqueros + Mago1 + Mago2 + Guerreros + Pikeros + Caballero + Caballero2 + Catapulta + Minero + Carpintero + Recolector + Cannon)
 	{
 		if (ObjetivoPlayer[b].name == "Player TITAN(Clone)")
 		{
@@ -1658,13 +1658,13 @@ GenePlay4 = false;
 if (X1 == 0)
 {
 	X1 = 1;
-    UnityEngine.Time.timeScale = (float)(1 + X1);
+    UnityEngine.Time.timeScale = 1 + X1;
 	return;
 }
 if (X1 == 1)
 {
 	X1 = 0;
-    UnityEngine.Time.timeScale = (float)(1 + X1);
+    UnityEngine.Time.timeScale = 1 + X1;
 }
     }
 
@@ -1683,7 +1683,7 @@ GenePlay3 = false;
 GenePlay5 = false;
 GenePlay4 = false;
 CIUDADELA = true;
-UnityEngine.Time.timeScale = (float)0;
+UnityEngine.Time.timeScale = 0;
 Ciudadela.SetActive(true);
     }
 
@@ -1691,7 +1691,7 @@ Ciudadela.SetActive(true);
     {
 CIUDADELA = false;
 // Restores the speed picked with x1 rather than forcing 1x.
-UnityEngine.Time.timeScale = (float)(1 + X1);
+UnityEngine.Time.timeScale = 1 + X1;
 Ciudadela.SetActive(false);
     }
 
@@ -1775,13 +1775,13 @@ UnityEngine.Application.Quit();
     /// </summary>
     public virtual void SalidaPartOn()
     {
-UnityEngine.Time.timeScale = (float)0;
+UnityEngine.Time.timeScale = 0;
 SalirPartida.SetActive(true);
     }
 
     public virtual void SalidaPartOff()
     {
-UnityEngine.Time.timeScale = (float)(1 + X1);
+UnityEngine.Time.timeScale = 1 + X1;
 SalirPartida.SetActive(false);
     }
 
@@ -1841,7 +1841,7 @@ if (Recluta == false)
     public virtual void MissionOKs()
     {
 FINs = true;
-UnityEngine.Time.timeScale = (float)0;
+UnityEngine.Time.timeScale = 0;
 STOPTodo = true;
 ZoomXs = 20;
 EstadoBatalla = 1;
@@ -1849,7 +1849,7 @@ for (int b = 0; b < DenominacionPlayer; b++)
 {
 	// As in Ciudad, the capacity condition is checked again for every object and each counted
 	// object is renamed "0"; the sum here is of the stored counts named in this condition.
-	if ((UnityEngine.Object)ObjetivoPlayer[b] != (UnityEngine.Object)null && Population > Assasin + Titan + Arqueros + Mago1 + Mago2 + Guerreros + Pikeros + Caballero + Caballero2 + Catapulta + Minero + Carpintero + Recolector + Cannon)
+	if (ObjetivoPlayer[b] != null && Population > Assasin + Titan + Arqueros + Mago1 + Mago2 + Guerreros + Pikeros + Caballero + Caballero2 + Catapulta + Minero + Carpintero + Recolector + Cannon)
 	{
 		if (ObjetivoPlayer[b].name == "Player TITAN(Clone)")
 		{
@@ -2060,7 +2060,7 @@ else if (ZoomXs == 40)
 STATES = 0;
 // WaitForSeconds runs on scaled time, and both callers set timeScale to 0 just before, so without
 // this reset the 1.5-second wait would never finish.
-UnityEngine.Time.timeScale = (float)1;
+UnityEngine.Time.timeScale = 1;
 Salvar = true;
 Carg = true;
 yield return new UnityEngine.WaitForSeconds(1.5f);
@@ -2083,7 +2083,7 @@ else
     {
 yield return new UnityEngine.WaitForSeconds(1);
 MisionOK.SetActive(true);
-UnityEngine.Time.timeScale = (float)0;
+UnityEngine.Time.timeScale = 0;
     }
 
     /// <summary>
@@ -2093,7 +2093,7 @@ UnityEngine.Time.timeScale = (float)0;
     {
 yield return new UnityEngine.WaitForSeconds(1);
 MisionKO.SetActive(true);
-UnityEngine.Time.timeScale = (float)0;
+UnityEngine.Time.timeScale = 0;
     }
 
     /// <summary>

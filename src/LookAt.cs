@@ -11,22 +11,22 @@ public class LookAt : UnityEngine.MonoBehaviour
 		// toward CAM every frame.
 		CAM = UnityEngine.GameObject.Find("CAMVision");
 		// Only an object named BarraEnergia is moved to layer 1.
-		if (((UnityEngine.Object)this.gameObject).name == "BarraEnergia")
+		if (this.gameObject.name == "BarraEnergia")
 		{
-			((UnityEngine.Component)this).gameObject.layer = 1;
+			this.gameObject.layer = 1;
 		}
     }
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		((UnityEngine.Component)this).transform.LookAt(CAM.transform);
+		this.transform.LookAt(CAM.transform);
 		// Zeroing the x and z parts of the quaternion keeps only the turn about the vertical axis,
 		// so the object faces the camera but stays upright.
-		UnityEngine.Quaternion rotacion = ((UnityEngine.Component)this).transform.rotation;
+		UnityEngine.Quaternion rotacion = this.transform.rotation;
 		rotacion.x = 0;
-		((UnityEngine.Component)this).transform.rotation = rotacion;
-		rotacion = ((UnityEngine.Component)this).transform.rotation;
+		this.transform.rotation = rotacion;
+		rotacion = this.transform.rotation;
 		rotacion.z = 0;
-		((UnityEngine.Component)this).transform.rotation = rotacion;
+		this.transform.rotation = rotacion;
     }
 }

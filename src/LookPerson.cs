@@ -32,30 +32,30 @@ public class LookPerson : UnityEngine.MonoBehaviour
 		// Analisis then clears the flag for every enemy.
 		if (true == (INICIO.AnalizaEnemigos == activo))
 		{
-			((UnityEngine.Behaviour)((UnityEngine.Animator)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.Animator))))
+			((UnityEngine.Animator)this.GetComponent(typeof(UnityEngine.Animator)))
 				.enabled = false;
 			this.Analisis();
 		}
 		else if (ObjTemp == null)
 		{
 			this.Analisis();
-			((UnityEngine.Behaviour)((UnityEngine.Animator)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.Animator))))
+			((UnityEngine.Animator)this.GetComponent(typeof(UnityEngine.Animator)))
 				.enabled = false;
 		}
-		else if (!(UnityEngine.Vector3.Distance(ObjTemp.transform.position, ((UnityEngine.Component)this).transform.position) > (float)Vision))
+		else if (!(UnityEngine.Vector3.Distance(ObjTemp.transform.position, this.transform.position) > Vision))
 		{
-			((UnityEngine.Component)this).transform.LookAt(ObjTemp.transform);
+			this.transform.LookAt(ObjTemp.transform);
 			// FijaX keeps only the turn about the vertical axis, as in LookAt.
 			if (true == (FijaX == activo))
 			{
-				UnityEngine.Quaternion rotacion = ((UnityEngine.Component)this).transform.rotation;
+				UnityEngine.Quaternion rotacion = this.transform.rotation;
 				rotacion.x = 0;
-				((UnityEngine.Component)this).transform.rotation = rotacion;
-				rotacion = ((UnityEngine.Component)this).transform.rotation;
+				this.transform.rotation = rotacion;
+				rotacion = this.transform.rotation;
 				rotacion.z = 0;
-				((UnityEngine.Component)this).transform.rotation = rotacion;
+				this.transform.rotation = rotacion;
             }
-			((UnityEngine.Behaviour)((UnityEngine.Animator)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.Animator))))
+			((UnityEngine.Animator)this.GetComponent(typeof(UnityEngine.Animator)))
 				.enabled = true;
 			// Update can start Lanzando every frame; the lanza flag inside it allows only one shot
 			// per delay.
@@ -92,7 +92,7 @@ public class LookPerson : UnityEngine.MonoBehaviour
         if (false == Espera)
 		{
 			this.Espera = true;
-			yield return new UnityEngine.WaitForSeconds((float)UnityEngine.Random.Range(5, 15));
+			yield return new UnityEngine.WaitForSeconds(UnityEngine.Random.Range(5, 15));
 			Obj = UnityEngine.Random.Range(0, INICIO.DenominacionPlayer);
 			ObjTemp = INICIO.ObjetivoPlayer[Obj];
 		}
@@ -105,9 +105,9 @@ public class LookPerson : UnityEngine.MonoBehaviour
         if (false == lanza)
 		{
 			this.lanza = true;
-			UnityEngine.GameObject objeto = UnityEngine.Object.Instantiate(Objetivo, ((UnityEngine.Component)this).gameObject.transform.position, rot) as UnityEngine.GameObject;
+			UnityEngine.GameObject objeto = UnityEngine.Object.Instantiate(Objetivo, this.gameObject.transform.position, rot);
 			objeto.transform.LookAt(ObjTemp.transform);
-			if (((UnityEngine.Object)this.gameObject).name == "ARMA2")
+			if (this.gameObject.name == "ARMA2")
 			{
 				yield return new UnityEngine.WaitForSeconds(0.8f);
 			}

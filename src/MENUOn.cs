@@ -15,7 +15,7 @@ public class MENUOn : UnityEngine.MonoBehaviour
 		INICIO.Cargar = true;
 		// GetString returns an empty string for a missing key, so both "-" and empty mean no name
 		// has been saved.
-		INICIO.MiPlayerON = (UnityEngine.PlayerPrefs.GetString("INICIO.MiPlayerON") as string);
+		INICIO.MiPlayerON = UnityEngine.PlayerPrefs.GetString("INICIO.MiPlayerON");
 		yield return new UnityEngine.WaitForSeconds(0.1f);
 		// With no name, FTPList is shown first. 0.1 s later, the name entry replaces the start
 		// buttons.

@@ -13,6 +13,6 @@ public class Mensaje1 : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		// Copies this Text's content into INICIO.MENSAJE every frame, so Mensaje2 can display it.
-		INICIO.MENSAJE = ((UnityEngine.UI.Text)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.UI.Text))).text;
+		INICIO.MENSAJE = ((UnityEngine.UI.Text)this.GetComponent(typeof(UnityEngine.UI.Text))).text;
 	}
 }

@@ -15,6 +15,6 @@ public class Mensaje2 : UnityEngine.MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		((UnityEngine.UI.Text)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.UI.Text))).text = INICIO.MENSAJE;
+		((UnityEngine.UI.Text)this.GetComponent(typeof(UnityEngine.UI.Text))).text = INICIO.MENSAJE;
 	}
 }

@@ -10,6 +10,6 @@ public class MeshText : UnityEngine.MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.TextMesh))).text = INICIO.MiPlayerONene;
+		((UnityEngine.TextMesh)this.GetComponent(typeof(UnityEngine.TextMesh))).text = INICIO.MiPlayerONene;
 	}
 }

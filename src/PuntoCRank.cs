@@ -34,7 +34,7 @@ public class PuntoCRank : UnityEngine.MonoBehaviour
 			System.IO.Directory.CreateDirectory(Ruta);
 		}
 		System.IO.File.WriteAllText((Ruta + "{" + INICIO.MiPlayerON) + "}",("{" + INICIO.MiPlayerON + "|" + INICIO.Puntos + "_" + INICIO.FLAG + "%" + "\n"));
-		yield return new WaitForSeconds((float)0.1f);
+		yield return new WaitForSeconds(0.1f);
 		Uploader.SetActive(true);
 	}
 	public virtual void Main()

@@ -36,7 +36,7 @@ public class PuntoControlS : UnityEngine.MonoBehaviour
 		if ((INICIO.Salvar == b))
 		{
 			id = 9;
-			INICIO.Salvar = (bool)false;
+			INICIO.Salvar = false;
 			Save();
 		}
 		// Load clears INICIO.Cargar on both of its paths, so a request loads once rather than
@@ -110,7 +110,7 @@ public class PuntoControlS : UnityEngine.MonoBehaviour
 		// and only the in-memory one becomes 0.
 		if ((INICIO.AlmacenGeneral == 75))
 		{
-			INICIO.NAlm = (float)0;
+			INICIO.NAlm = 0;
 		}
 		UnityEngine.PlayerPrefs.SetInt("INICIO.Abandonos2", INICIO.Abandonos2);
 		UnityEngine.PlayerPrefs.SetInt("INICIO.Magic", INICIO.Magic);
@@ -210,7 +210,7 @@ public class PuntoControlS : UnityEngine.MonoBehaviour
 		// Same override as in Save, applied after NAlm is read so it wins over the stored value.
 		if ((INICIO.AlmacenGeneral == 75))
 		{
-			INICIO.NAlm = (float)0;
+			INICIO.NAlm = 0;
 		}
 		INICIO.Abandonos2 = UnityEngine.PlayerPrefs.GetInt("INICIO.Abandonos2");
 		INICIO.Magic = UnityEngine.PlayerPrefs.GetInt("INICIO.Magic");
@@ -281,7 +281,7 @@ public class PuntoControlS : UnityEngine.MonoBehaviour
 		if ((System.IO.Directory.Exists(Ruta) == false))
 		{
 			System.IO.Directory.CreateDirectory(Ruta);
-			INICIO.Cargar = (bool)false;
+			INICIO.Cargar = false;
 			this.Save();
 		}
 		else
@@ -295,7 +295,7 @@ public class PuntoControlS : UnityEngine.MonoBehaviour
 			}
 			INICIO.TorresGuardar = true;
 			PuntoControlS.Carg = true;
-			INICIO.Cargar = (bool)false;
+			INICIO.Cargar = false;
 			if ((UPloader2 != null))
 			{
 				this.UPloader2.SetActive(true);

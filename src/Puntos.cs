@@ -16,23 +16,23 @@ public class Puntos : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		if (((UnityEngine.Object)this.gameObject).name == "SCORE")
+		if (this.gameObject.name == "SCORE")
 		{
 			((Text)GetComponent(typeof(Text))).text = (INICIO.Puntos + "");
 		}
-		if (((UnityEngine.Object)this.gameObject).name == "Point")
+		if (this.gameObject.name == "Point")
 		{
 			((Text)GetComponent(typeof(Text))).text = (INICIO.Puntos + "");
 		}
-		if (((UnityEngine.Object)this.gameObject).name == "Level")
+		if (this.gameObject.name == "Level")
 		{
 			((Text)GetComponent(typeof(Text))).text = ("Lv. " + (INICIO.NIVEL + 1));
 		}
-		if (((UnityEngine.Object)this.gameObject).name == "PointENE")
+		if (this.gameObject.name == "PointENE")
 		{
 			((Text)GetComponent(typeof(Text))).text = (INICIO.PuntosENE + "");
 		}
-		if (((UnityEngine.Object)this.gameObject).name == "LevelENE")
+		if (this.gameObject.name == "LevelENE")
 		{
 			((Text)GetComponent(typeof(Text))).text = ("Lv. " + (INICIO.NIVELENE + 1));
 		}

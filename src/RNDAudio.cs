@@ -11,7 +11,7 @@ public class RNDAudio : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		((AudioSource)GetComponent(typeof(AudioSource))).pitch = UnityEngine.Random.Range((float)0.75f, (float)1.15f);
+		((AudioSource)GetComponent(typeof(AudioSource))).pitch = UnityEngine.Random.Range(0.75f, 1.15f);
 	}
 	public virtual void Update()
 	{

@@ -24,9 +24,9 @@ public class RNDBattle : UnityEngine.MonoBehaviour
 			B.transform.localPosition = g;
 			// Each side is then nudged by x in -90..89 and z in -30..29 along its own local axes,
 			// since Translate defaults to Space.Self.
-			A.transform.Translate((new UnityEngine.Vector3((float)UnityEngine.Random.Range(-90, 90), (float)0, (float)UnityEngine.Random.Range(-30, 30)))
+			A.transform.Translate((new UnityEngine.Vector3(UnityEngine.Random.Range(-90, 90), 0, UnityEngine.Random.Range(-30, 30)))
 				);
-			B.transform.Translate((new UnityEngine.Vector3((float)UnityEngine.Random.Range(-90, 90), (float)0, (float)UnityEngine.Random.Range(-30, 30)))
+			B.transform.Translate((new UnityEngine.Vector3(UnityEngine.Random.Range(-90, 90), 0, UnityEngine.Random.Range(-30, 30)))
 				);
 		}
 		else
@@ -39,9 +39,9 @@ public class RNDBattle : UnityEngine.MonoBehaviour
 			UnityEngine.Vector3 x = B.transform.localPosition;
 			x.z = s;
 			B.transform.localPosition = x;
-			B.transform.Translate((new UnityEngine.Vector3((float)UnityEngine.Random.Range(-90, 90), (float)0, (float)UnityEngine.Random.Range(-30, 30)))
+			B.transform.Translate((new UnityEngine.Vector3(UnityEngine.Random.Range(-90, 90), 0, UnityEngine.Random.Range(-30, 30)))
 				);
-			A.transform.Translate((new UnityEngine.Vector3((float)UnityEngine.Random.Range(-90, 90), (float)0, (float)UnityEngine.Random.Range(-30, 30)))
+			A.transform.Translate((new UnityEngine.Vector3(UnityEngine.Random.Range(-90, 90), 0, UnityEngine.Random.Range(-30, 30)))
 				);
 		}
 	}

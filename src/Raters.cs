@@ -36,13 +36,13 @@ public class Raters : UnityEngine.MonoBehaviour
 	}
 	public virtual void RateOff()
 	{
-		INICIO.Rat = (bool)false;
+		INICIO.Rat = false;
 		UnityEngine.PlayerPrefs.SetInt("INICIO.RateCont", INICIO.RateCont);
 	}
 	public virtual void RateON()
 	{
 		UnityEngine.Application.OpenURL("https://play.google.com/store/apps/details?id=YOUR_APP_ID");
-		INICIO.Rat = (bool)false;
+		INICIO.Rat = false;
 		UnityEngine.PlayerPrefs.SetInt("INICIO.RateCont", INICIO.RateCont);
 	}
 	public virtual void Main()

@@ -244,7 +244,7 @@ public class Toque : MonoBehaviour {
 			// Objet is a 1-based index into Objetivo, so Catapulta (11) needs at least eleven
 			// entries. The clone is created at this object's position and then moved to the spawn
 			// point, e.g. x4 = 3, z4 = 7 gives (3, 0.5, 7).
-			GameObject Gene = (GameObject) Instantiate(Objetivo[Objet - 1], gameObject.transform.position, rot);
+			GameObject Gene = Instantiate(Objetivo[Objet - 1], gameObject.transform.position, rot);
 			Gene.transform.position = GeneradorPlayers.position;
 			
 			INICIO.DenominacionPlayer++;
