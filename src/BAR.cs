@@ -23,53 +23,43 @@ public class BAR : MonoBehaviour
 		{
 			// Color is a struct, so the copy must be written back to the Image for the change to
 			// show.
-			Color lhs = ((Image)this.GetComponent(typeof(Image))).color;
-			System.Single d = 0f;
-			lhs.g = d;
-			((Image)this.GetComponent(typeof(Image))).color = lhs;
-			System.Single s = 1f;
-			lhs.r = s;
-			((Image)this.GetComponent(typeof(Image))).color = lhs;
+			Color color = ((Image)this.GetComponent(typeof(Image))).color;
+			color.g = 0f;
+			((Image)this.GetComponent(typeof(Image))).color = color;
+			color.r = 1f;
+			((Image)this.GetComponent(typeof(Image))).color = color;
 		}
 		if (INICIO.Bar < 4 && this.gameObject.name == "Bar (4)")
 		{
-			Color lhs = ((Image)this.GetComponent(typeof(Image))).color;
-			System.Single uj = 0f;
-			lhs.g = uj;
-			((Image)this.GetComponent(typeof(Image))).color = lhs;
-			System.Single ul = 1f;
-			lhs.r = ul;
-			((Image)this.GetComponent(typeof(Image))).color = lhs;
+			Color color = ((Image)this.GetComponent(typeof(Image))).color;
+			color.g = 0f;
+			((Image)this.GetComponent(typeof(Image))).color = color;
+			color.r = 1f;
+			((Image)this.GetComponent(typeof(Image))).color = color;
 		}
 		if (INICIO.Bar < 3 && this.gameObject.name == "Bar (3)")
 		{
-			Color lhs = ((Image)this.GetComponent(typeof(Image))).color;
-			System.Single un = 0f;
-			lhs.g = un;
-			((Image)this.GetComponent(typeof(Image))).color = lhs;
-			System.Single up = 1f;
-			lhs.r = up;
-			((Image)this.GetComponent(typeof(Image))).color = lhs;
+			Color color = ((Image)this.GetComponent(typeof(Image))).color;
+			color.g = 0f;
+			((Image)this.GetComponent(typeof(Image))).color = color;
+			color.r = 1f;
+			((Image)this.GetComponent(typeof(Image))).color = color;
 		}
 		if (INICIO.Bar < 2 && this.gameObject.name == "Bar (2)")
 		{
-			Color lhs = ((Image)this.GetComponent(typeof(Image))).color;
-			System.Single ur = 0f;
-			lhs.g = ur;
-			((Image)this.GetComponent(typeof(Image))).color = lhs;
-			System.Single ut = 1f;
-			lhs.r = ut;
-			((Image)this.GetComponent(typeof(Image))).color = lhs;
+			Color color = ((Image)this.GetComponent(typeof(Image))).color;
+			color.g = 0f;
+			((Image)this.GetComponent(typeof(Image))).color = color;
+			color.r = 1f;
+			((Image)this.GetComponent(typeof(Image))).color = color;
 		}
 		if (INICIO.Bar < 1 && this.gameObject.name == "Bar (1)")
 		{
-			Color lhs = ((Image)this.GetComponent(typeof(Image))).color;
-			System.Single uv = 0f;
-			lhs.g = uv;
-			((Image)this.GetComponent(typeof(Image))).color = lhs;
-			System.Single ux = 1f;
-			lhs.r = ux;
-			((Image)this.GetComponent(typeof(Image))).color = lhs;
+			Color color = ((Image)this.GetComponent(typeof(Image))).color;
+			color.g = 0f;
+			((Image)this.GetComponent(typeof(Image))).color = color;
+			color.r = 1f;
+			((Image)this.GetComponent(typeof(Image))).color = color;
 		}
 	}
 

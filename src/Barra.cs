@@ -17,10 +17,9 @@ public class Barra : MonoBehaviour
 		// Clearing the shared load operation here means the bar stays hidden until a new load is
 		// assigned after this Start runs.
 		INICIO.@async = null;
-		System.Single b = 0f;
-		UnityEngine.Vector3 ices = this.transform.localScale;
-		ices.x = System.Convert.ToSingle(b);
-		this.transform.localScale = ices;
+		UnityEngine.Vector3 scale = this.transform.localScale;
+		scale.x = 0f;
+		this.transform.localScale = scale;
 	}
 
 	public virtual void Update()
@@ -35,10 +34,9 @@ public class Barra : MonoBehaviour
 				this.Fondos.SetActive(true);
 			// Progress drives the x scale directly, so the bar's full width must be a local scale
 			// of 1.
-			System.Single b = INICIO.@async.progress;
-			UnityEngine.Vector3 cc = this.transform.localScale;
-			cc.x = System.Convert.ToSingle(b);
-			this.transform.localScale = cc;
+			UnityEngine.Vector3 scale = this.transform.localScale;
+			scale.x = INICIO.@async.progress;
+			this.transform.localScale = scale;
 		}
 	}
 

@@ -12,20 +12,18 @@ public class BarraLoad : MonoBehaviour
 
 	public virtual void Start()
 	{
-		System.Single b = 0f;
-		UnityEngine.Vector3 ices = this.Barra.transform.localScale;
-		ices.x = b;
-		this.Barra.transform.localScale = ices;
+		UnityEngine.Vector3 scale = this.Barra.transform.localScale;
+		scale.x = 0f;
+		this.Barra.transform.localScale = scale;
 	}
 
 	public virtual void Update()
 	{
 		// INICIO.BarraLoad is used as a 0..1 fraction of full width; values outside that range
 		// overflow or mirror the bar.
-		System.Single b = System.Convert.ToSingle(INICIO.BarraLoad);
-		UnityEngine.Vector3 p = this.Barra.transform.localScale;
-		p.x = b;
-		this.Barra.transform.localScale = p;
+		UnityEngine.Vector3 scale = this.Barra.transform.localScale;
+		scale.x = INICIO.BarraLoad;
+		this.Barra.transform.localScale = scale;
 	}
 
 	public virtual void Main()

@@ -14,20 +14,18 @@ public class Barreo : MonoBehaviour
 	{
 		// Same reset as Barra: a load started before this Start runs will not be shown.
 		INICIO.@async = null;
-		System.Single b = 0f;
-		UnityEngine.Vector3 p = this.transform.localScale;
-		p.x = System.Convert.ToSingle(b);
-		this.transform.localScale = p;
+		UnityEngine.Vector3 scale = this.transform.localScale;
+		scale.x = 0f;
+		this.transform.localScale = scale;
 	}
 
 	public virtual void Update()
 	{
 		if (!RuntimeServices.EqualityOperator(INICIO.@async, null))
 		{
-			System.Single b = INICIO.@async.progress;
-			UnityEngine.Vector3 cc = this.transform.localScale;
-			cc.x = System.Convert.ToSingle(b);
-			this.transform.localScale = cc;
+			UnityEngine.Vector3 scale = this.transform.localScale;
+			scale.x = INICIO.@async.progress;
+			this.transform.localScale = scale;
 		}
 	}
 

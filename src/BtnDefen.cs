@@ -23,14 +23,13 @@ public class BtnDefen : MonoBehaviour
 
 	public virtual void Update()
 	{
-		System.Boolean c = true;
 		// The object's name picks which pause group it mirrors; a name other than Stop (1) to Stop
 		// (4) leaves both buttons untouched.
 		if (this.gameObject.name == "Stop (1)")
 		{
 			// While the group is paused Btn1 is shown in place of Btn, so exactly one of the pair
 			// is active.
-			if (INICIO.GrupoPausa1 == c)
+			if (INICIO.GrupoPausa1)
 			{
 				this.Btn.SetActive(false);
 				this.Btn1.SetActive(true);
@@ -43,7 +42,7 @@ public class BtnDefen : MonoBehaviour
 		}
 		if (this.gameObject.name == "Stop (2)")
 		{
-			if (INICIO.GrupoPausa2 == c)
+			if (INICIO.GrupoPausa2)
 			{
 				this.Btn.SetActive(false);
 				this.Btn1.SetActive(true);
@@ -56,7 +55,7 @@ public class BtnDefen : MonoBehaviour
 		}
 		if (this.gameObject.name == "Stop (3)")
 		{
-			if (INICIO.GrupoPausa3 == c)
+			if (INICIO.GrupoPausa3)
 			{
 				this.Btn.SetActive(false);
 				this.Btn1.SetActive(true);
@@ -69,7 +68,7 @@ public class BtnDefen : MonoBehaviour
 		}
 		if (this.gameObject.name == "Stop (4)")
 		{
-			if (INICIO.GrupoPausa4 == c)
+			if (INICIO.GrupoPausa4)
 			{
 				this.Btn.SetActive(false);
 				this.Btn1.SetActive(true);

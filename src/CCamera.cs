@@ -54,7 +54,7 @@ public class CCamera : MonoBehaviour
         // frame's delta.
         this.lastMouse = Input.mousePosition;
 
-        float movedDistance = 0;
+        float savedHeight = 0;
         Vector3 p = this.GetBaseInput();
         if (Input.GetKey(KeyCode.LeftShift))
         {
@@ -80,14 +80,12 @@ public class CCamera : MonoBehaviour
         if (Input.GetKey(KeyCode.Space))
         {
             // keep the current height while space is held
-            movedDistance = this.transform.position.y;
+            savedHeight = this.transform.position.y;
             // Translate moves in local space, so looking up or down changes height. The saved y is
             // written back below.
             this.transform.Translate(p);
-            float savedHeight = movedDistance;
             Vector3 position = this.transform.position;
-            float height = savedHeight;
-            position.y = height;
+            position.y = savedHeight;
             this.transform.position = position;
         }
         else

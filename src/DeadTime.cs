@@ -13,10 +13,7 @@ public class DeadTime : MonoBehaviour
     // Use this for initialization
     void Awake()
     {
-        GameObject victim = this.gameObject;
-        float timeout = this.deadTime;
-
         // Delay is in seconds after Awake. Zero removes the object at the end of this frame.
-        UnityEngine.Object.Destroy(victim, timeout);
+        UnityEngine.Object.Destroy(this.gameObject, this.deadTime);
     }
 }

@@ -31,7 +31,7 @@ public class Deteccion : MonoBehaviour
         {
           if (this.Party != null)
           {
-            UnityEngine.GameObject gameObject = UnityEngine.Object.Instantiate(this.Party, this.gameObject.transform.position, this.rot);
+            UnityEngine.Object.Instantiate(this.Party, this.gameObject.transform.position, this.rot);
             this.d = true;
           }
           // The weapon is destroyed even when Party is unset; only the effect is optional.
@@ -45,7 +45,7 @@ public class Deteccion : MonoBehaviour
           if (this.Party != null)
           {
             // The effect spawns at the weapon's position with identity rotation.
-            UnityEngine.GameObject gameObject = UnityEngine.Object.Instantiate(this.Party, this.gameObject.transform.position, this.rot);
+            UnityEngine.Object.Instantiate(this.Party, this.gameObject.transform.position, this.rot);
             this.d = true;
           }
           UnityEngine.Object.Destroy(this.gameObject);

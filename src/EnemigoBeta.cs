@@ -73,12 +73,11 @@ public class EnemigoBeta : MonoBehaviour {
     // Use this for initialization
     public IEnumerator Start()
     {
-        bool TRU = true;//Booleana TRUE
         //Esto es para el comportamiento de navegación neta con nevmesh
         agent = this.GetComponent<NavMeshAgent>();//Inicia el Nevmesh
         // A rider steers its horse: the agent taken is the one on CABALLO, which is itself an
         // EnemigoBeta.
-        if (Horse == TRU) agent =  CABALLO.GetComponent<NavMeshAgent>();//Si es Horse se le manda al caballo
+        if (Horse) agent =  CABALLO.GetComponent<NavMeshAgent>();//Si es Horse se le manda al caballo
         // Tower archers keep their agent as it is.
         if (ArqueroTorre == false) agent.enabled = true; //Siempre activa el AI pero para en cada comportamiento se desactiva
         // Health grows with level: if INICIO.NIVEL / 5 gives 1, the base 5 becomes 10.
@@ -117,35 +116,33 @@ public class EnemigoBeta : MonoBehaviour {
         yield return new WaitForSeconds(0.04f);
         this.Analisis();
         //Distancia de los Enemigos
-        if (Horse == TRU) Distancia=3;//Soldado con Caballo
-        if (ArqueroTorre == TRU) Distancia = 20;//Arquero Torre
-        if(Caballo==TRU) Distancia=5;//Caballo
-        if (Arquero == TRU) Distancia = 20;//Arquero
-        if (Catapulta == TRU) Distancia = 50;//Catapulta
-        if (Cannon == TRU) Distancia = 40;//Cañon
+        if (Horse) Distancia=3;//Soldado con Caballo
+        if (ArqueroTorre) Distancia = 20;//Arquero Torre
+        if(Caballo) Distancia=5;//Caballo
+        if (Arquero) Distancia = 20;//Arquero
+        if (Catapulta) Distancia = 50;//Catapulta
+        if (Cannon) Distancia = 40;//Cañon
 	}
 	
 	// Update is called once per frame
 	public void Update () {
-        bool TRU = true;
-        bool FLS = false;
         //Esconde todos los enemigos cuando termino el juego STOP
-        if (INICIO.STOPTodo == TRU) this.gameObject.SetActive(false);
+        if (INICIO.STOPTodo) this.gameObject.SetActive(false);
         //Si es Horse manda datos a caballo por eso no se desactiva su agent
-        else if (Horse == TRU) { Anix.SetInteger("Estados", ((EnemigoBeta)CABALLO.GetComponent(typeof(EnemigoBeta))).Estados); }//quiere decir que es caballo y envia al fin al estado a caballo que tiene la aplica
+        else if (Horse) { Anix.SetInteger("Estados", ((EnemigoBeta)CABALLO.GetComponent(typeof(EnemigoBeta))).Estados); }//quiere decir que es caballo y envia al fin al estado a caballo que tiene la aplica
         else
         {
             //Empieza a andar de forma regular en desnivel
-            if (agent.enabled == TRU) agent.speed = Vel * VelNul;
+            if (agent.enabled) agent.speed = Vel * VelNul;
             ///Distancia cuando el enemigo es visto por los aliados player solo cuando se acerca vision entra
             if (Application.loadedLevelName == "Battle") Vision = 1000;//Distancia de vision en batalla 1000 metros de vision
             //Se instancia GameObject llamado OBJETIVO (MARCADOR) que es una esfera ocultado y se hace visible cuando lo seleccionas, o al comienzo si ya ataca
-            if (OBJETIVO != null) { if (INICIO.SelecUnity == TRU) OBJETIVO.SetActive(TRU); else OBJETIVO.SetActive(FLS); }
+            if (OBJETIVO != null) { if (INICIO.SelecUnity) OBJETIVO.SetActive(true); else OBJETIVO.SetActive(false); }
             // The marker collider is 6 units tall while INICIO.SelecUnity is set and goes back to
             // 2 otherwise.
             if (OBJETIVO != null && OBJETIVO.GetComponent<BoxCollider>() != null)//ESTO ES PARA LA CANTIDAD DE METROS DEL CUERPO QUE ES EL COLLIDER DE PRIORIDAD PARA ATACAR A LAS UNIDADES MUSCULOSAS CON ELMETO SINO EL BLANCO ES LO MISMO DE TAMAÑO
             {
-                if (INICIO.SelecUnity == TRU)//SI SE SELECCIONO UNA UNIDAD PARA OBJETIVO BLANCO SE AGRANDA EL COLLIDER
+                if (INICIO.SelecUnity)//SI SE SELECCIONO UNA UNIDAD PARA OBJETIVO BLANCO SE AGRANDA EL COLLIDER
                 {
                     int Larga = 6;//AGRANDAND COLLIDER
                     Vector3 Size = OBJETIVO.GetComponent<BoxCollider>().size;
@@ -161,13 +158,13 @@ public class EnemigoBeta : MonoBehaviour {
                 }
             }
             //PERMITE AL ENEMIGO SI ES ATACADO CORRES HACIA EL UNIDAD ATACANTE
-            if (EnergiaConstruccion.Atacado == TRU)
+            if (EnergiaConstruccion.Atacado)
             {//SI LE ATACAN VISION SE INSTANCIA AL MÁXIMO
                 Vision = 100;
                 INICIO.Vision = 1000;
             }
             //Si detecta visión El ENEMIGO ATACA a la unidad Player solo si el o los players se acercan entonces corre a la direccion de los mismos
-           if (INICIO.Reset == TRU) { return; }
+           if (INICIO.Reset) { return; }
             // After health reaches 0, Update does nothing more until the object is destroyed.
             if (Energia > 0)//Solo avanza si esta VIVO
             {
@@ -183,12 +180,12 @@ public class EnemigoBeta : MonoBehaviour {
                 }
                 else if (!((Vector3.Distance(ObjTemp.transform.position, this.transform.position)) > (Vision + INICIO.Vision)))//El objetivo esta dentro de la vision
                 {
-                    if (agent.enabled == TRU)
+                    if (agent.enabled)
                     {
                         //Destination
                         if (!Horse && !ArqueroTorre) agent.destination = ObjTemp.transform.position;
                     }
-                    if (Corre == TRU)
+                    if (Corre)
                     {
                         //Comportamiento Correr
                         if (!((Vector3.Distance(ObjTemp.transform.position, this.transform.position)) < 6 + Distancia) && !NoAnda && !ArqueroTorre && !Horse)
@@ -203,7 +200,7 @@ public class EnemigoBeta : MonoBehaviour {
                         }
                         // A NoAnda unit whose target is out of range does not chase; it goes idle
                         // and picks a new target at once.
-                        if (!((Vector3.Distance(ObjTemp.transform.position, this.transform.position)) < 6 + Distancia) && NoAnda == TRU)
+                        if (!((Vector3.Distance(ObjTemp.transform.position, this.transform.position)) < 6 + Distancia) && NoAnda)
                         {
                             Estados = 0;//Comportamiento relax || Comportamiento resetear la espera de la batalla del enemigo del pasado, si tenías un objetivo asignado toma uno nuevo
                             Anix.SetInteger("Estados", 0);
@@ -213,7 +210,7 @@ public class EnemigoBeta : MonoBehaviour {
                             return;
                         }
                         //SOLO OBJETIVOS ENEMIGOS TOWER
-                       if ((Cannon == TRU || Catapulta == TRU) && (Vector3.Distance(ObjTemp.transform.position, this.transform.position)) < 20) { Estados = 0; Anix.SetInteger("Estados", 0); VelNul = 0; }
+                       if ((Cannon || Catapulta) && (Vector3.Distance(ObjTemp.transform.position, this.transform.position)) < 20) { Estados = 0; Anix.SetInteger("Estados", 0); VelNul = 0; }
                        else if ((Vector3.Distance(ObjTemp.transform.position, this.transform.position)) < 6 + Distancia)
                         {
                             if (Horse == false)
@@ -263,7 +260,6 @@ public class EnemigoBeta : MonoBehaviour {
     /// </summary>
     public void Analisis()
     {
-        bool TRU = true;
 
         if (Selec == false)
         {
@@ -272,7 +268,7 @@ public class EnemigoBeta : MonoBehaviour {
         }
         Corre = true;
         Selec = false;
-	    if (INICIO.AnalizaEnemigos == TRU) { StartCoroutine(EsperaDistancia()); }
+	    if (INICIO.AnalizaEnemigos) { StartCoroutine(EsperaDistancia()); }
         INICIO.AnalizaEnemigos = false;
         agent.obstacleAvoidanceType = ObstacleAvoidanceType.HighQualityObstacleAvoidance;
         Selec = false;
@@ -345,7 +341,7 @@ public class EnemigoBeta : MonoBehaviour {
                     Energia = 0;//Energia cero
                     Muerto = true;//Muerto esta ON
                     if (Horse == false) INICIO.ENEMIGOS--;//Menos uno
-                    GameObject Explota = Instantiate(EXPLO, this.gameObject.transform.position, rot);//Clon hacia una posición
+                    Instantiate(EXPLO, this.gameObject.transform.position, rot);//Clon hacia una posición
                         if (Horse == false) INICIO.ENEMIGOSRestar--;
                         // Without reinforcements, each kill also lowers the objective count.
                         if (INICIO.Refuerzos == false && Horse == false) INICIO.ObjetivoEnemigos--;//Resta enemigos targert, con esto acaba rapido level

@@ -60,12 +60,9 @@ public class EnergiaCPlayer : MonoBehaviour
 
 	public virtual IEnumerator Start()
 	{
-		int num = 0;
-		Vector3 vector = transform.position;
-		float y;
-		vector.y = y = (float)num;
-		Vector3 vector2;
-		transform.position = vector2 = vector;
+		Vector3 position = transform.position;
+		position.y = 0;
+		transform.position = position;
 		// The starting Energia is the full-bar reference for the health ratio, so it must be read
 		// before any hit lowers Energia.
 		EnergiaTemp = Energia;
@@ -77,8 +74,7 @@ public class EnergiaCPlayer : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (INICIO.SelecConst == flag)
+		if (INICIO.SelecConst)
 		{
 			OBJETIVO.SetActive(true);
 		}
@@ -88,9 +84,9 @@ public class EnergiaCPlayer : MonoBehaviour
 		}
 		if (gameObject.tag == "Muerto")
 		{
-			if (Madera == flag)
+			if (Madera)
 			{
-				GameObject gameObject = Instantiate(Tocon, this.gameObject.transform.position, rot);
+				Instantiate(Tocon, this.gameObject.transform.position, rot);
 			}
 			INICIO.Denominacion--;
 			INICIO.ENEMIGOSRestar--;
@@ -99,17 +95,17 @@ public class EnergiaCPlayer : MonoBehaviour
 		// Only the first set flag, in GENERADOR, 2, 3 order, starts a cycle, because GENERAR
 		// clears all three before its first yield. A flag set during a running cycle stays set and
 		// is retried each frame until Pas clears.
-		if (GENERADOR == flag)
+		if (GENERADOR)
 		{
 			SoldadoENE = GENE;
 			StartCoroutine(GENERAR());
 		}
-		if (GENERADOR2 == flag)
+		if (GENERADOR2)
 		{
 			SoldadoENE = GENE2;
 			StartCoroutine(GENERAR());
 		}
-		if (GENERADOR3 == flag)
+		if (GENERADOR3)
 		{
 			SoldadoENE = GENE3;
 			StartCoroutine(GENERAR());
@@ -118,7 +114,6 @@ public class EnergiaCPlayer : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider c)
 	{
-		bool flag = true;
 		if (c.tag == "Snow" || c.tag == "Bayas" || c.tag == "Madera" || c.tag == "Gold" || c.tag == "Gain")
 		{
 			UnityEngine.Object.Destroy(c.gameObject);
@@ -134,34 +129,31 @@ public class EnergiaCPlayer : MonoBehaviour
 				BarraTodo.SetActive(true);
 				// Bar width is the remaining fraction. For example, 5 Energia at start and 3 now
 				// gives an x scale of 0.6.
-				float num = Energia / EnergiaTemp;
 				Vector3 localScale = Barra.transform.localScale;
-				float x;
-				localScale.x = x = num;
-				Vector3 vector2;
-				Barra.transform.localScale = vector2 = localScale;
+				localScale.x = Energia / EnergiaTemp;
+				Barra.transform.localScale = localScale;
 				if (!(Energia > 0f))
 				{
 					Energia = 0f;
 					Muerto = true;
-					if (Madera == flag)
+					if (Madera)
 					{
-						GameObject gameObject = Instantiate(Tocon, this.gameObject.transform.position, rot);
+						Instantiate(Tocon, this.gameObject.transform.position, rot);
 					}
-					GameObject anObject = Instantiate(EXPLO, this.gameObject.transform.position, rot);
+					Instantiate(EXPLO, this.gameObject.transform.position, rot);
 					INICIO.ENEMIGOS--;
-					if (Muro == flag)
+					if (Muro)
 					{
-						int num2 = 0;
-						while (num2 < INICIO.Denominacion)
+						int i = 0;
+						while (i < INICIO.Denominacion)
 						{
 							// Null entries are skipped. Only the first Denominacion slots are
 							// scanned.
-							if (INICIO.Objetivo[num2] != null && INICIO.Objetivo[num2].name == "WALL")
+							if (INICIO.Objetivo[i] != null && INICIO.Objetivo[i].name == "WALL")
 							{
-								INICIO.Objetivo[num2].tag = "Summon";
+								INICIO.Objetivo[i].tag = "Summon";
 							}
-							num2 = num2 + 1;
+							i = i + 1;
 						}
 						INICIO.AnalisisPlay = true;
 					}
@@ -187,10 +179,10 @@ public class EnergiaCPlayer : MonoBehaviour
 			// for the next cycle.
 			GameObject soldado = SoldadoENE;
 			yield return new WaitForSeconds(TiempoGeneradoINI);
-			GameObject gameObject = Instantiate(soldado, this.gameObject.transform.position, rot);
+			GameObject objeto = Instantiate(soldado, this.gameObject.transform.position, rot);
 			// The int form of Random.Range excludes its upper bound, so the offset is -9 to 8
 			// units on x and z.
-			gameObject.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
+			objeto.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
 			INICIO.ENEMIGOS++;
 			INICIO.Reseteo = true;
 			INICIO.Reset = true;

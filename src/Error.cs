@@ -20,8 +20,7 @@ public class Error1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (INICIO.ERROR == flag)
+		if (INICIO.ERROR)
 		{
 			INICIO.ERROR = false;
 			INICIO.Carg = false;
@@ -81,8 +80,7 @@ public class Error3 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (INICIO.ERROR3 == flag)
+		if (INICIO.ERROR3)
 		{
 			INICIO.ERROR3 = false;
 			ERROR.SetActive(true);
@@ -107,8 +105,7 @@ public class Error4 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (INICIO.ERROR4 == flag)
+		if (INICIO.ERROR4)
 		{
 			INICIO.ERROR4 = false;
 			ERROR.SetActive(true);

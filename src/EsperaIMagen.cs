@@ -22,10 +22,9 @@ public class EsperaIMagen : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (gameObject.name == "SelecUnit (1)")
 		{
-			if (INICIO.SelecUnity2 == flag)
+			if (INICIO.SelecUnity2)
 			{
 				a.SetActive(true);
 			}
@@ -36,7 +35,7 @@ public class EsperaIMagen : MonoBehaviour
 		}
 		if (gameObject.name == "SelecUnit (2)")
 		{
-			if (INICIO.SelecUnity3 == flag)
+			if (INICIO.SelecUnity3)
 			{
 				a.SetActive(true);
 			}
@@ -47,7 +46,7 @@ public class EsperaIMagen : MonoBehaviour
 		}
 		if (gameObject.name == "SelecUnit (3)")
 		{
-			if (INICIO.SelecUnity4 == flag)
+			if (INICIO.SelecUnity4)
 			{
 				a.SetActive(true);
 			}
@@ -58,7 +57,7 @@ public class EsperaIMagen : MonoBehaviour
 		}
 		if (gameObject.name == "SelecUnit (4)")
 		{
-			if (INICIO.SelecUnity5 == flag)
+			if (INICIO.SelecUnity5)
 			{
 				a.SetActive(true);
 			}
@@ -76,7 +75,7 @@ public class EsperaIMagen : MonoBehaviour
 				// Vector4 converts to Color, and a green channel of 2 lies outside the usual 0 to
 				// 1 range.
 				GetComponent<Image>().color = new Vector4(0, 2, 0, 1);
-				if (INICIO.SelecUnity == flag)
+				if (INICIO.SelecUnity)
 				{
 					a.SetActive(true);
 					b.SetActive(true);
@@ -97,7 +96,7 @@ public class EsperaIMagen : MonoBehaviour
 			if (INICIO.GRUPOS == 2)
 			{
 				GetComponent<Image>().color = new Vector4(0, 2, 0, 1);
-				if (INICIO.SelecUnity == flag)
+				if (INICIO.SelecUnity)
 				{
 					a.SetActive(true);
 					b.SetActive(true);
@@ -115,7 +114,7 @@ public class EsperaIMagen : MonoBehaviour
 		}
 		if (gameObject.name == "Defensivo1")
 		{
-			if (INICIO.GrupoPausa1 == flag)
+			if (INICIO.GrupoPausa1)
 			{
 				a.SetActive(true);
 				b.SetActive(true);
@@ -128,7 +127,7 @@ public class EsperaIMagen : MonoBehaviour
 		}
 		if (gameObject.name == "Defensivo2")
 		{
-			if (INICIO.GrupoPausa2 == flag)
+			if (INICIO.GrupoPausa2)
 			{
 				a.SetActive(true);
 				b.SetActive(true);
@@ -141,7 +140,7 @@ public class EsperaIMagen : MonoBehaviour
 		}
 		if (gameObject.name == "Defensivo3")
 		{
-			if (INICIO.GrupoPausa3 == flag)
+			if (INICIO.GrupoPausa3)
 			{
 				a.SetActive(true);
 				b.SetActive(true);
@@ -154,7 +153,7 @@ public class EsperaIMagen : MonoBehaviour
 		}
 		if (gameObject.name == "Defensivo4")
 		{
-			if (INICIO.GrupoPausa4 == flag)
+			if (INICIO.GrupoPausa4)
 			{
 				a.SetActive(true);
 				b.SetActive(true);
@@ -169,7 +168,7 @@ public class EsperaIMagen : MonoBehaviour
 		// not paused.
 		if (gameObject.name == "Act (1)")
 		{
-			if (INICIO.GrupoPausa1 == flag)
+			if (INICIO.GrupoPausa1)
 			{
 				a.SetActive(false);
 				b.SetActive(true);
@@ -182,7 +181,7 @@ public class EsperaIMagen : MonoBehaviour
 		}
 		if (gameObject.name == "Act (2)")
 		{
-			if (INICIO.GrupoPausa2 == flag)
+			if (INICIO.GrupoPausa2)
 			{
 				a.SetActive(false);
 				b.SetActive(true);
@@ -195,7 +194,7 @@ public class EsperaIMagen : MonoBehaviour
 		}
 		if (gameObject.name == "Act (3)")
 		{
-			if (INICIO.GrupoPausa3 == flag)
+			if (INICIO.GrupoPausa3)
 			{
 				a.SetActive(false);
 				b.SetActive(true);
@@ -208,7 +207,7 @@ public class EsperaIMagen : MonoBehaviour
 		}
 		if (gameObject.name == "Act (4)")
 		{
-			if (INICIO.GrupoPausa4 == flag)
+			if (INICIO.GrupoPausa4)
 			{
 				a.SetActive(false);
 				b.SetActive(true);

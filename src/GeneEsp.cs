@@ -32,7 +32,7 @@ public class GeneEsp : MonoBehaviour
 		if (!generando)
 		{
 			generando = true;
-			GameObject anObject = Instantiate(Objetivo, gameObject.transform.position, rot);
+			Instantiate(Objetivo, gameObject.transform.position, rot);
 			yield return new WaitForSeconds(0.1f);
 			generando = false;
 		}

@@ -20,10 +20,9 @@ public class GeneraInter : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// While Shot is set, one Objetivo is fired every 0.8 s. lanza blocks new shots until the
 		// wait ends, so leaving it true in the inspector stops firing.
-		if (Shot == flag)
+		if (Shot)
 		{
 			if (!lanza)
 			{
@@ -35,22 +34,16 @@ public class GeneraInter : MonoBehaviour
 
 	public virtual IEnumerator Lanzando()
 	{
-		GameObject gameObject = Instantiate(Objetivo, this.gameObject.transform.position, rot);
-		gameObject.transform.LookAt(MiraX.transform);
-		int num = 0;
-		Quaternion quaternion = gameObject.transform.rotation;
-		float x;
+		GameObject objeto = Instantiate(Objetivo, this.gameObject.transform.position, rot);
+		objeto.transform.LookAt(MiraX.transform);
+		Quaternion rotacion = objeto.transform.rotation;
 		// Zeroing the x and z of the rotation after LookAt leaves only a turn about the vertical
 		// axis, which drops the pitch toward MiraX.
-		quaternion.x = x = (float)num;
-		Quaternion quaternion2;
-		gameObject.transform.rotation = quaternion2 = quaternion;
-		int num2 = 0;
-		Quaternion quaternion3 = gameObject.transform.rotation;
-		float z;
-		quaternion3.z = z = (float)num2;
-		Quaternion quaternion4;
-		gameObject.transform.rotation = quaternion4 = quaternion3;
+		rotacion.x = 0;
+		objeto.transform.rotation = rotacion;
+		rotacion = objeto.transform.rotation;
+		rotacion.z = 0;
+		objeto.transform.rotation = rotacion;
 		yield return new WaitForSeconds(0.8f);
 		lanza = false;
 	}

@@ -29,51 +29,42 @@ public class GeneraMuro : MonoBehaviour
     /// other Label never spawns.
     /// </summary>
     public virtual void dege() {
-        bool ux = true;
-        if (((INICIO.MurOnGEN == ux) && (INICIO.MUROS[ID] == 1)) && (Label == string.Empty)) {
+        if ((INICIO.MurOnGEN && (INICIO.MUROS[ID] == 1)) && (Label == string.Empty)) {
             // Slot goes 1 to 2 before spawning, so each spot builds its wall once while the
             // shared flag stays raised for every other pending spot.
             INICIO.MUROS[ID] = 2;
-            GameObject b = UnityEngine.Object.Instantiate<GameObject>(Objetivo, gameObject.transform.position, rot);
+            GameObject muro = UnityEngine.Object.Instantiate<GameObject>(Objetivo, gameObject.transform.position, rot);
             // Instantiate appends "(Clone)" to the prefab name, so this matches prefabs named
             // "Muro 46" and "Muro 22".
-            if ((b.name == "Muro 46(Clone)") || (b.name == "Muro 22(Clone)")) {
-                float d = -0.41f;
-                Quaternion g = b.transform.rotation;
-                Quaternion bv;
+            if ((muro.name == "Muro 46(Clone)") || (muro.name == "Muro 22(Clone)")) {
+                Quaternion rotacion = muro.transform.rotation;
                 // Writing only the y component leaves the quaternion unnormalised (w stays 1 from
                 // identity); Unity normalises on assignment, giving a yaw of about 45 degrees.
-                g.y = d;
-                b.transform.rotation = bv = g;
+                rotacion.y = -0.41f;
+                muro.transform.rotation = rotacion;
             }
             else {
-                float i = 0.41f;
-                Quaternion r = b.transform.rotation;
-                Quaternion @do;
-                r.y = i;
-                b.transform.rotation = @do = r;
+                Quaternion rotacion = muro.transform.rotation;
+                rotacion.y = 0.41f;
+                muro.transform.rotation = rotacion;
             }
         }
         else {
             // Reached whenever the player condition fails, including when MurOnGEN is set but this
             // slot is not pending.
-            if ((degene == ux) && (INICIO.MUROSene[ID] == 1)) {
+            if (degene && (INICIO.MUROSene[ID] == 1)) {
                 if (Label == "MuroEne") {
                     INICIO.MUROSene[ID] = 2;
-                    GameObject c = UnityEngine.Object.Instantiate<GameObject>(Objetivo, gameObject.transform.position, rot);
-                    if ((c.name == "Muro 46(Clone)") || (c.name == "Muro 22(Clone)")) {
-                        float s = -0.41f;
-                        Quaternion x = c.transform.rotation;
-                        Quaternion gg;
-                        x.y = s;
-                        c.transform.rotation = gg = x;
+                    GameObject muro = UnityEngine.Object.Instantiate<GameObject>(Objetivo, gameObject.transform.position, rot);
+                    if ((muro.name == "Muro 46(Clone)") || (muro.name == "Muro 22(Clone)")) {
+                        Quaternion rotacion = muro.transform.rotation;
+                        rotacion.y = -0.41f;
+                        muro.transform.rotation = rotacion;
                     }
                     else {
-                        float y = 0.41f;
-                        Quaternion z = c.transform.rotation;
-                        Quaternion id;
-                        z.y = y;
-                        c.transform.rotation = id = z;
+                        Quaternion rotacion = muro.transform.rotation;
+                        rotacion.y = 0.41f;
+                        muro.transform.rotation = rotacion;
                     }
                 }
             }

@@ -13,7 +13,7 @@ public class GeneraUpdating : MonoBehaviour
 
 		// Spawns one UPDATING copy at this object's position with no rotation, only once when the
 		// scene starts.
-		GameObject helf_unreal_clon = Instantiate(UPDATING, this.gameObject.transform.position,rot);
+		Instantiate(UPDATING, this.gameObject.transform.position,rot);
 		
 	}
 	

@@ -22,20 +22,20 @@ public class GenerarTower1 : MonoBehaviour
      if(gameObject.name == "Tower (1)" && INICIO.TORRE1ene == 1){
 	 INICIO.TORRE1ene = 0;
        	 INICIO.GeneTOWERene = false;
-       	 var Gene1 = Instantiate(TORRE, gameObject.transform.position, rot);
+       	 Instantiate(TORRE, gameObject.transform.position, rot);
 
 	   }else if(gameObject.name == "Tower (2)" && INICIO.TORRE2ene == 1){
 	   INICIO.TORRE2ene = 0;
         INICIO.GeneTOWERene = false;
-        var Gene21 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "Tower (3)" && INICIO.TORRE3ene == 1){
 	   INICIO.TORRE3ene = 0;
         INICIO.GeneTOWERene = false;
-        var Gene31 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "Tower (4)" && INICIO.TORRE4ene == 1){
 	   INICIO.TORRE4ene = 0;
         INICIO.GeneTOWERene = false;
-        var Gene41 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 
 	   }
 	  // This chain is separate from the tower chain, so one spot can match at most one tower and
@@ -43,20 +43,20 @@ public class GenerarTower1 : MonoBehaviour
 	  if(gameObject.name == "Ene Ballista1" && INICIO.Cannon1ene == 1){
 	   INICIO.Cannon1ene = 0;
         INICIO.GeneTOWER3ene = false;
-        var Gene1 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 
 	   }else if(gameObject.name == "Ene Ballista2" && INICIO.Cannon2ene == 1){
 	   INICIO.Cannon2ene = 0;
         INICIO.GeneTOWER3ene = false;
-        var Gene12 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "Ene Ballista3" && INICIO.Cannon3ene == 1){
 	   INICIO.Cannon3ene = 0;
         INICIO.GeneTOWER3ene = false;
-        var Gene13 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "Ene Ballista4" && INICIO.Cannon4ene == 1){
 	   INICIO.Cannon4ene = 0;
         INICIO.GeneTOWER3ene = false;
-        var Gene14 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 
 	   }
   
@@ -66,27 +66,27 @@ public class GenerarTower1 : MonoBehaviour
 	   if(gameObject.name == "ALMACEN" && INICIO.ALMACENene >=1  && INICIO.EdifEne1 == 0){
 	   INICIO.EdifEne1 = 1;
         INICIO.GeneTOWER2ene = false;
-        var Genex = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "ASERRADERO" && INICIO.CARPINTEROene  >=1 && INICIO.EdifEne2 == 0){
 	   INICIO.EdifEne2 = 1;
         INICIO.GeneTOWER2ene = false;
-        var Genex2 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "MINA" && INICIO.HERREROene  >=1 && INICIO.EdifEne3 == 0){
 	   INICIO.EdifEne3 = 1;
         INICIO.GeneTOWER2ene = false;
-        var Genex3 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "BARRACA" && INICIO.BARRACASene  >=1 && INICIO.EdifEne4 == 0){
 	   INICIO.EdifEne4 = 1;
         INICIO.GeneTOWER2ene = false;
-        var Genex4 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "MERCADO" && INICIO.TradeONene >=1 && INICIO.EdifEne5 == 0){
 	   INICIO.EdifEne5 = 1;
         INICIO.GeneTOWER2ene = false;
-        var Genex5 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "CAPILLA" && INICIO.CAPILLAene >=1 && INICIO.EdifEne6 == 0){
 	   INICIO.EdifEne6 = 1;
         INICIO.GeneTOWER2ene = false;
-        var Genex9 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 
 	   }
 	 

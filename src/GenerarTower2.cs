@@ -21,39 +21,39 @@ public class GenerarTower2 : MonoBehaviour
      if(gameObject.name == "Tower (1)" && INICIO.TORRE1 == 1){
 	 INICIO.TORRE1 = 0;
        	 INICIO.GeneTOWER = false;
-       	 var Gene = Instantiate(TORRE, gameObject.transform.position, rot);
+       	 Instantiate(TORRE, gameObject.transform.position, rot);
 
 	   }else if(gameObject.name == "Tower (2)" && INICIO.TORRE2 == 1){
 	   INICIO.TORRE2 = 0;
         INICIO.GeneTOWER = false;
-        var Gene2 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "Tower (3)" && INICIO.TORRE3 == 1){
 	   INICIO.TORRE3 = 0;
         INICIO.GeneTOWER = false;
-        var Gene3 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "Tower (4)" && INICIO.TORRE4 == 1){
 	   INICIO.TORRE4 = 0;
         INICIO.GeneTOWER = false;
-        var Gene4 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 
 	   }
 	  if(gameObject.name == "Cannon (1)" && INICIO.Cannon1 == 1){
 	   INICIO.Cannon1 = 0;
         INICIO.GeneTOWER3 = false;
-        var Gene1 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 
 	   }else if(gameObject.name == "Cannon (2)" && INICIO.Cannon2 == 1){
 	   INICIO.Cannon2 = 0;
         INICIO.GeneTOWER3 = false;
-        var Gene12 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "Cannon (3)" && INICIO.Cannon3 == 1){
 	   INICIO.Cannon3 = 0;
         INICIO.GeneTOWER3 = false;
-        var Gene13 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "Cannon (4)" && INICIO.Cannon4 == 1){
 	   INICIO.Cannon4 = 0;
         INICIO.GeneTOWER3 = false;
-        var Gene14 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 
 	   }
   
@@ -63,27 +63,27 @@ public class GenerarTower2 : MonoBehaviour
 	   if(gameObject.name == "ALMACEN" && INICIO.ALMACEN >=1){
 	   INICIO.ALMACEN = 0;
         INICIO.GeneTOWER2 = false;
-        var Gene5 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "ASERRADERO" && INICIO.CARPINTERO  >=1){
 	   INICIO.CARPINTERO = 0;
         INICIO.GeneTOWER2 = false;
-        var Gene6 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "MINA" && INICIO.HERRERO  >=1){
 	   INICIO.HERRERO = 0;
         INICIO.GeneTOWER2 = false;
-        var Gene7 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "BARRACA" && INICIO.BARRACAS  >=1){
 	   INICIO.BARRACAS = 0;
         INICIO.GeneTOWER2 = false;
-        var Gene8 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "MERCADO" && INICIO.TradeON >=1){
 	   INICIO.TradeON = 0;
         INICIO.GeneTOWER2 = false;
-        var Gene9 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 	   }else if(gameObject.name == "CAPILLA" && INICIO.CAPILLA >=1){
 	   INICIO.CAPILLA = 0;
         INICIO.GeneTOWER2 = false;
-        var Gene91 = Instantiate(TORRE, gameObject.transform.position, rot);
+        Instantiate(TORRE, gameObject.transform.position, rot);
 
 	   }
 	 

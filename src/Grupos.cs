@@ -132,10 +132,9 @@ public class Grupos : MonoBehaviour
     /// Flips GruposON and sets X active to match the new value.
     /// </summary>
     public void GrupON (){
-        bool HH = true;
        
       
-        if(INICIO.GruposON == HH){
+        if(INICIO.GruposON){
 
             INICIO.GruposON = false;   
             X.SetActive(false);

@@ -1306,12 +1306,11 @@ if (MisionKO != null && MisOk2)
     /// </summary>
     public virtual System.Collections.IEnumerator Analisis()
     {
-bool b = true;
 analizando = true;
 // With Reseteo set, objects already collected as "Finish" are turned back into "Construction"
 // first, so the following loop gathers every construction again; this pass handles at most
 // Denominacion objects.
-if (Reseteo == b) {
+if (Reseteo) {
 int ir = 0;
 while (ir < Denominacion)
 {
@@ -1604,7 +1603,6 @@ StartCoroutine(Loader());
     /// </summary>
     public virtual void HUIR()
     {
-bool b = true;
 if (!HUIRs)
 {
 	HUIRs = true;
@@ -1616,7 +1614,7 @@ if (!HUIRs)
 	// become true and would otherwise undo the order at once.
 	return;
 }
-if (HUIRs == b)
+if (HUIRs)
 {
 	HUIRstop = true;
 	HUIRs = false;

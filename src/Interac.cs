@@ -15,8 +15,7 @@ public class Interac : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (INICIO.CIUDADELA == flag)
+		if (INICIO.CIUDADELA)
 		{
 			if (gameObject.name == "ALLs")
 			{

@@ -12,8 +12,7 @@ public class LimpiaCol1 : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		// Object a is shown only while INICIO.Carg is true, and this is rechecked every frame.
-		bool activo = true;
-		if (INICIO.Carg == activo)
+		if (INICIO.Carg)
 		{
 			a.SetActive(true);
 		}

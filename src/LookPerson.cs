@@ -27,10 +27,9 @@ public class LookPerson : UnityEngine.MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		bool activo = true;
 		// When INICIO.AnalizaEnemigos is raised, animation stops and a new target is picked;
 		// Analisis then clears the flag for every enemy.
-		if (true == (INICIO.AnalizaEnemigos == activo))
+		if (INICIO.AnalizaEnemigos)
 		{
 			((UnityEngine.Animator)this.GetComponent(typeof(UnityEngine.Animator)))
 				.enabled = false;
@@ -46,7 +45,7 @@ public class LookPerson : UnityEngine.MonoBehaviour
 		{
 			this.transform.LookAt(ObjTemp.transform);
 			// FijaX keeps only the turn about the vertical axis, as in LookAt.
-			if (true == (FijaX == activo))
+			if (FijaX)
 			{
 				UnityEngine.Quaternion rotacion = this.transform.rotation;
 				rotacion.x = 0;
@@ -59,7 +58,7 @@ public class LookPerson : UnityEngine.MonoBehaviour
 				.enabled = true;
 			// Update can start Lanzando every frame; the lanza flag inside it allows only one shot
 			// per delay.
-			if (true == (Shot == activo))
+			if (Shot)
 			{
 				this.StartCoroutine(this.Lanzando());
 			}
@@ -74,12 +73,11 @@ public class LookPerson : UnityEngine.MonoBehaviour
     }
 	public virtual void Analisis()
 	{
-		bool activo = true;
 		// Integer Random.Range excludes the upper bound, so the index runs from 0 to
 		// DenominacionPlayer minus 1.
 		Obj = UnityEngine.Random.Range(0, INICIO.DenominacionPlayer);
 		ObjTemp = INICIO.ObjetivoPlayer[Obj];
-		if (true == (INICIO.AnalizaEnemigos == activo))
+		if (INICIO.AnalizaEnemigos)
 		{
 			this.StartCoroutine(this.EsperaDistancia());
 		}

@@ -44,8 +44,7 @@ public class MENUOn : UnityEngine.MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		bool activo = true;
-		if (true == (bet == activo))
+		if (bet)
 		{
 			if (INICIO.MiPlayerON == "-" || INICIO.MiPlayerON == string.Empty)
 			{

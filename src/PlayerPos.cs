@@ -72,13 +72,11 @@ public class PlayerPos : MonoBehaviour
 			var AA = GetComponent<Image>().color;
 			AA.b=0;
 			GetComponent<Image>().color = AA;
-			Elementos= 0.5f;
 			Color B = GetComponent<Image>().color;
-			B.r = Elementos;
+			B.r = 0.5f;
 			GetComponent<Image>().color = B ;
-			var Cuadritos = 1;
 			Color A = GetComponent<Image>().color;
-			A.g = Cuadritos;
+			A.g = 1;
 			GetComponent<Image>().color = A ;
 			GetComponent<Animator>().enabled = true;
 			}
@@ -96,9 +94,8 @@ public class PlayerPos : MonoBehaviour
 	public void Update ()
 	{
 	
-	var FLAGLIMPIA  = true;
 		// Every row destroys itself while INICIO.Limpia is true, which clears the list.
-		if (INICIO.Limpia==FLAGLIMPIA) Destroy(gameObject);
+		if (INICIO.Limpia) Destroy(gameObject);
 	}
 	
 	public void Atack()

@@ -27,15 +27,14 @@ public class PuntoCPlayer : MonoBehaviour
 
     public virtual void Update()
     {
-        bool b = true;
         // Other scripts request a save or load by setting these static flags; clearing each flag
         // before acting makes one request run exactly once.
-        if (INICIO.SalvarName == b)
+        if (INICIO.SalvarName)
         {
             INICIO.SalvarName = false;
             Save();
         }
-        if (INI.CargarName == b)
+        if (INI.CargarName)
         {
             INI.CargarName = false;
             this.Load();
@@ -45,7 +44,6 @@ public class PuntoCPlayer : MonoBehaviour
 
     public virtual void Save()
     {
-        bool b = true;
         if (!System.IO.Directory.Exists(Ruta)) System.IO.Directory.CreateDirectory(Ruta);
         // The save file name is "{" plus the player name, so each player name gets its own file in
         // the folder.
@@ -70,7 +68,7 @@ public class PuntoCPlayer : MonoBehaviour
         // FINs is cleared before writing, so the marker pair is written at most once per time
         // something else sets FINs to true, even if Save runs every frame. UPloader4 is checked
         // for null but UPloader3 is not, so both must be assigned for this branch to run.
-        if (INICIO.NIVEL >= 5 && UPloader4 != null && INICIO.FINs == b)
+        if (INICIO.NIVEL >= 5 && UPloader4 != null && INICIO.FINs)
         {
             INICIO.FINs = false;
             // The marker name is built from the player, PuntosRef and FLAG between "{", "@", "$"

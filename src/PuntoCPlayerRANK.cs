@@ -27,14 +27,13 @@ public class PuntoCPlayerRANK : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        var flag = true;
-        if (INICIO.SalvarName == flag)
+        if (INICIO.SalvarName)
         {
             INICIO.SalvarName = false;
             Save();
         }
 
-        if (INI.CargarName == flag)
+        if (INI.CargarName)
         {
             INI.CargarName = false;
             Load();

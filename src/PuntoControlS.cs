@@ -31,9 +31,8 @@ public class PuntoControlS : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool b = true;
 		// The flag is cleared before Save runs, so each request saves exactly once.
-		if ((INICIO.Salvar == b))
+		if (INICIO.Salvar)
 		{
 			id = 9;
 			INICIO.Salvar = false;
@@ -41,7 +40,7 @@ public class PuntoControlS : UnityEngine.MonoBehaviour
 		}
 		// Load clears INICIO.Cargar on both of its paths, so a request loads once rather than
 		// every frame.
-		if ((INICIO.Cargar == b))
+		if (INICIO.Cargar)
 		{
 			this.Load();
 		}
@@ -52,7 +51,6 @@ public class PuntoControlS : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Save()
 	{
-		bool ul = true;
 		UnityEngine.PlayerPrefs.SetInt("INICIO.Lecturas", INICIO.Lecturas);
 		UnityEngine.PlayerPrefs.SetString("INICIO.MiPlayerON", INICIO.MiPlayerON);
 		UnityEngine.PlayerPrefs.SetInt("INICIO.CENTROCIUDAD", (int)INICIO.CENTROCIUDAD);
@@ -143,7 +141,7 @@ public class PuntoControlS : UnityEngine.MonoBehaviour
 		UnityEngine.PlayerPrefs.SetInt("INICIO.CamMov", INICIO.CamMov);
 		UnityEngine.PlayerPrefs.SetFloat("INICIO.CamSPEED", INICIO.CamSPEED);
 		UnityEngine.PlayerPrefs.SetInt("INICIO.RAZA", INICIO.RAZA);
-		if ((INICIO.SERVER == ul))
+		if (INICIO.SERVER)
 		{
 		}
 	}

@@ -13,8 +13,7 @@ public class Puntos1 : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool b = true;
-		if ((INICIO.Limpia == b))
+		if (INICIO.Limpia)
 		{
 			mas.SetActive(false);
 			menos.SetActive(false);

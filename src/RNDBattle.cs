@@ -14,14 +14,12 @@ public class RNDBattle : UnityEngine.MonoBehaviour
 		// sits at z 70.
 		if ((UnityEngine.Random.Range(0, 2) == 0))
 		{
-			int b = 70;
-			UnityEngine.Vector3 c = A.transform.localPosition;
-			c.z = b;
-			A.transform.localPosition = c;
-			int d = -70;
-			UnityEngine.Vector3 g = B.transform.localPosition;
-			g.z = d;
-			B.transform.localPosition = g;
+			UnityEngine.Vector3 posicionA = A.transform.localPosition;
+			posicionA.z = 70;
+			A.transform.localPosition = posicionA;
+			UnityEngine.Vector3 posicionB = B.transform.localPosition;
+			posicionB.z = -70;
+			B.transform.localPosition = posicionB;
 			// Each side is then nudged by x in -90..89 and z in -30..29 along its own local axes,
 			// since Translate defaults to Space.Self.
 			A.transform.Translate((new UnityEngine.Vector3(UnityEngine.Random.Range(-90, 90), 0, UnityEngine.Random.Range(-30, 30)))
@@ -31,14 +29,12 @@ public class RNDBattle : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			int i = -70;
-			UnityEngine.Vector3 r = A.transform.localPosition;
-			r.z = i;
-			A.transform.localPosition = r;
-			int s = 70;
-			UnityEngine.Vector3 x = B.transform.localPosition;
-			x.z = s;
-			B.transform.localPosition = x;
+			UnityEngine.Vector3 posicionA = A.transform.localPosition;
+			posicionA.z = -70;
+			A.transform.localPosition = posicionA;
+			UnityEngine.Vector3 posicionB = B.transform.localPosition;
+			posicionB.z = 70;
+			B.transform.localPosition = posicionB;
 			B.transform.Translate((new UnityEngine.Vector3(UnityEngine.Random.Range(-90, 90), 0, UnityEngine.Random.Range(-30, 30)))
 				);
 			A.transform.Translate((new UnityEngine.Vector3(UnityEngine.Random.Range(-90, 90), 0, UnityEngine.Random.Range(-30, 30)))

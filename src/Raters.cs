@@ -16,8 +16,7 @@ public class Raters : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool b = true;
-		if ((INICIO.Rat == b))
+		if (INICIO.Rat)
 			Rate.SetActive(true);
 		if ((INICIO.Rat == false))
 			Rate.SetActive(false);

@@ -268,16 +268,14 @@ public class ToquGene : MonoBehaviour
 			INICIO.DenominacionPlayer++;
 			// Adds a further random jitter in [-2, 2.1) on x and then on z, so units spawned in
 			// the same frame don't stack. The float overload is used because 2 + 0.1f is a float.
-			float tempFloat = Gene.transform.position.x + Random.Range(-2 , 2 + 0.1f);
-			float Xposicion = tempFloat;
+			float Xposicion = Gene.transform.position.x + Random.Range(-2 , 2 + 0.1f);
 			Vector3 temp = Gene.transform.position;
 			temp.x = Xposicion;
 			Gene.transform.position = temp;
-			float tempFloat__2 = Gene.transform.position.z + Random.Range(-2 , 2 + 0.1f);
-			float Zposicion = tempFloat__2;
-			Vector3 temp__2 = Gene.transform.position;
-			temp__2.z = Zposicion;
-			Gene.transform.position = temp__2;
+			float Zposicion = Gene.transform.position.z + Random.Range(-2 , 2 + 0.1f);
+			temp = Gene.transform.position;
+			temp.z = Zposicion;
+			Gene.transform.position = temp;
 			
 			// The per-type blocks are all separate ifs. Each one ends by setting Objet to 0 when
 			// its stock runs out, so later blocks cannot match the same call.

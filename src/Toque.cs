@@ -54,22 +54,18 @@ public class Toque : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		// Always true; comparing with it is the same as testing a flag for true.
-		bool @in = true;
-		
 		// ZoomXs values other than 20, 40 and 70 leave the scale as it was.
 		if (INICIO.ZoomXs == 20) NoToca.transform.localScale = new Vector3(1, 1, 1);
 		if (INICIO.ZoomXs == 40) NoToca.transform.localScale = new Vector3(2, 2, 1);
 		if (INICIO.ZoomXs == 70) NoToca.transform.localScale = new Vector3(3.5f, 3.5f, 1);
 		
 		// While CIUDADELA is set, touches are not handled here at all.
-		if (INICIO.CIUDADELA == @in) return;
+		if (INICIO.CIUDADELA) return;
 		
 		// Only the first touch is read.
 		if (Input.touchCount > 0 && !zoom.sl ) {
 			Ray raycast = GetComponent<Camera>().ScreenPointToRay(Input.GetTouch(0).position);  // Detectar en la Camera Principal
 			RaycastHit raycastHit;
-			raycastHit = default(RaycastHit);
 			
 			if (Physics.Raycast(raycast, out raycastHit)) {
 				
@@ -85,7 +81,7 @@ public class Toque : MonoBehaviour {
 					
 					// Each branch returns when it matches, so one tap feeds only the first active
 					// mode whose tag matches the hit object.
-					if (INICIO.SelecUnity == @in) if (Input.GetTouch(0).tapCount == 1 && raycastHit.collider.gameObject.tag == "Finish") {
+					if (INICIO.SelecUnity) if (Input.GetTouch(0).tapCount == 1 && raycastHit.collider.gameObject.tag == "Finish") {
 						
 						Mover2 = true;
 						
@@ -104,7 +100,7 @@ public class Toque : MonoBehaviour {
 						
 					} else {
 					}
-					if (INICIO.SelecUnity2 == @in) if (Input.GetTouch(0).tapCount == 1 && raycastHit.collider.gameObject.tag == "Madera") {
+					if (INICIO.SelecUnity2) if (Input.GetTouch(0).tapCount == 1 && raycastHit.collider.gameObject.tag == "Madera") {
 						
 						Mover2 = true;
 						
@@ -116,7 +112,7 @@ public class Toque : MonoBehaviour {
 						
 					} else {
 					}
-					if (INICIO.SelecUnity3 == @in) if (Input.GetTouch(0).tapCount == 1 && raycastHit.collider.gameObject.tag == "Bayas") {
+					if (INICIO.SelecUnity3) if (Input.GetTouch(0).tapCount == 1 && raycastHit.collider.gameObject.tag == "Bayas") {
 						
 						Mover2 = true;
 						
@@ -130,7 +126,7 @@ public class Toque : MonoBehaviour {
 					}
 					// Gold and iron are accepted only while their stock is below AlmacenGeneral;
 					// AldeanoMIN is false for gold and true for iron.
-					if (INICIO.SelecUnity4 == @in) if (Input.GetTouch(0).tapCount == 1 && raycastHit.collider.gameObject.tag == "Gold" && INICIO.Gold < INICIO.AlmacenGeneral) {
+					if (INICIO.SelecUnity4) if (Input.GetTouch(0).tapCount == 1 && raycastHit.collider.gameObject.tag == "Gold" && INICIO.Gold < INICIO.AlmacenGeneral) {
 						
 						Mover2 = true;
 						
@@ -143,7 +139,7 @@ public class Toque : MonoBehaviour {
 						
 					} else {
 					}
-					if (INICIO.SelecUnity5 == @in) if (Input.GetTouch(0).tapCount == 1 && raycastHit.collider.gameObject.tag == "Gain" && INICIO.Iron < INICIO.AlmacenGeneral ) {
+					if (INICIO.SelecUnity5) if (Input.GetTouch(0).tapCount == 1 && raycastHit.collider.gameObject.tag == "Gain" && INICIO.Iron < INICIO.AlmacenGeneral ) {
 						
 						Mover2 = true;
 						
@@ -161,7 +157,7 @@ public class Toque : MonoBehaviour {
 					
 					// Unlike the branches above, this one does not return, so it falls through to
 					// the checks below.
-					if (INICIO.SelecConst == @in) if (Input.GetTouch(0).tapCount == 1 && raycastHit.collider.gameObject.tag == "Target") {
+					if (INICIO.SelecConst) if (Input.GetTouch(0).tapCount == 1 && raycastHit.collider.gameObject.tag == "Target") {
 						
 						Mover2 = true;
 						
@@ -173,17 +169,17 @@ public class Toque : MonoBehaviour {
 					
 					// Any pending generation flag, or a target tap still held in Mover2, stops
 					// floor taps until resetea clears it.
-					if (INICIO.GenePlay == @in) return;
-					if (INICIO.GenePlay2 == @in) return;
-					if (INICIO.GenePlay5 == @in) return;
-					if (INICIO.GenePlay2 == @in) return;
-					if (INICIO.GenePlay3 == @in) return;
-					if (INICIO.GenePlay4 == @in) return;
-					if (Mover2 == @in) return;
+					if (INICIO.GenePlay) return;
+					if (INICIO.GenePlay2) return;
+					if (INICIO.GenePlay5) return;
+					if (INICIO.GenePlay2) return;
+					if (INICIO.GenePlay3) return;
+					if (INICIO.GenePlay4) return;
+					if (Mover2) return;
 					if (Input.GetTouch(0).tapCount == 1 && raycastHit.collider.gameObject.name == "FLOOR") {
 						
 						if (Input.GetTouch(0).phase == TouchPhase.Began && !Mover) return;
-						if (Input.GetTouch(0).phase == TouchPhase.Moved && Mover == @in) return;
+						if (Input.GetTouch(0).phase == TouchPhase.Moved && Mover) return;
 						
 						if (Input.GetTouch(0).phase == TouchPhase.Ended) {
 						}
