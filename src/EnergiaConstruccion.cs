@@ -1392,9 +1392,9 @@ public class EnergiaConstruccion : MonoBehaviour
                 if (INICIO.GuerrerosENE > 0 && Sol1 < INICIO.GuerrerosENE)
                 {
                     Sol1++;
-                    GameObject objeto5 = GameObject.Instantiate(SoldadoENE[0], gameObject.transform.position, rot);
-                    objeto5.SetActive(true);
-                    objeto5.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
+                    GameObject soldado = GameObject.Instantiate(SoldadoENE[0], gameObject.transform.position, rot);
+                    soldado.SetActive(true);
+                    soldado.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
                     // Once any battle unit spawns, the pause becomes 0 and stays 0. Later cycles
                     // then run every frame until all counts are met.
                     TiempoGenerado = 0;
@@ -1402,17 +1402,17 @@ public class EnergiaConstruccion : MonoBehaviour
                 if (INICIO.ArquerosENE > 0 && Sol2 < INICIO.ArquerosENE)
                 {
                     Sol2++;
-                    GameObject objeto6 = GameObject.Instantiate(SoldadoENE[1], gameObject.transform.position, rot);
-                    objeto6.SetActive(true);
-                    objeto6.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
+                    GameObject soldado = GameObject.Instantiate(SoldadoENE[1], gameObject.transform.position, rot);
+                    soldado.SetActive(true);
+                    soldado.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
                     TiempoGenerado = 0;
                 }
                 if (INICIO.PikerosENE > 0 && Sol3 < INICIO.PikerosENE)
                 {
                     Sol3++;
-                    GameObject objeto7 = GameObject.Instantiate(SoldadoENE[2], gameObject.transform.position, rot);
-                    objeto7.SetActive(true);
-                    objeto7.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
+                    GameObject soldado = GameObject.Instantiate(SoldadoENE[2], gameObject.transform.position, rot);
+                    soldado.SetActive(true);
+                    soldado.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
                     TiempoGenerado = 0;
                 }
                 // Horse uses Sol11 and index 3. The prefab order is Guerreros, Arqueros, Pikeros,
@@ -1421,65 +1421,65 @@ public class EnergiaConstruccion : MonoBehaviour
                 if (INICIO.HorseENE > 0 && Sol11 < INICIO.HorseENE)
                 {
                     Sol11++;
-                    GameObject objeto81 = GameObject.Instantiate(SoldadoENE[3], gameObject.transform.position, rot);
-                    objeto81.SetActive(true);
-                    objeto81.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
+                    GameObject soldado = GameObject.Instantiate(SoldadoENE[3], gameObject.transform.position, rot);
+                    soldado.SetActive(true);
+                    soldado.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
                     TiempoGenerado = 0;
                 }
                 if (INICIO.CaballeroENE > 0 && Sol4 < INICIO.CaballeroENE)
                 {
                     Sol4++;
-                    GameObject objeto8 = GameObject.Instantiate(SoldadoENE[4], gameObject.transform.position, rot);
-                    objeto8.SetActive(true);
-                    objeto8.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
+                    GameObject soldado = GameObject.Instantiate(SoldadoENE[4], gameObject.transform.position, rot);
+                    soldado.SetActive(true);
+                    soldado.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
                     TiempoGenerado = 0;
                 }
                 if (INICIO.CatapultaENE > 0 && Sol5 < INICIO.CatapultaENE)
                 {
                     Sol5++;
-                    GameObject objeto9 = GameObject.Instantiate(SoldadoENE[5], gameObject.transform.position, rot);
-                    objeto9.SetActive(true);
-                    objeto9.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
+                    GameObject soldado = GameObject.Instantiate(SoldadoENE[5], gameObject.transform.position, rot);
+                    soldado.SetActive(true);
+                    soldado.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
                     TiempoGenerado = 0;
                 }
                 if (INICIO.Mago1ENE > 0 && Sol6 < INICIO.Mago1ENE)
                 {
                     Sol6++;
-                    GameObject objeto61 = GameObject.Instantiate(SoldadoENE[6], gameObject.transform.position, rot);
-                    objeto61.SetActive(true);
-                    objeto61.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
+                    GameObject soldado = GameObject.Instantiate(SoldadoENE[6], gameObject.transform.position, rot);
+                    soldado.SetActive(true);
+                    soldado.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
                     TiempoGenerado = 0;
                 }
                 if (INICIO.Caballero2ENE > 0 && Sol7 < INICIO.Caballero2ENE)
                 {
                     Sol7++;
-                    GameObject objeto62 = GameObject.Instantiate(SoldadoENE[7], gameObject.transform.position, rot);
-                    objeto62.SetActive(true);
-                    objeto62.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
+                    GameObject soldado = GameObject.Instantiate(SoldadoENE[7], gameObject.transform.position, rot);
+                    soldado.SetActive(true);
+                    soldado.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
                     TiempoGenerado = 0;
                 }
                 if (INICIO.CannonENE > 0 && Sol8 < INICIO.CannonENE)
                 {
                     Sol8++;
-                    GameObject objeto63 = GameObject.Instantiate(SoldadoENE[8], gameObject.transform.position, rot);
-                    objeto63.SetActive(true);
-                    objeto63.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
+                    GameObject soldado = GameObject.Instantiate(SoldadoENE[8], gameObject.transform.position, rot);
+                    soldado.SetActive(true);
+                    soldado.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
                     TiempoGenerado = 0;
                 }
                 if (INICIO.AssasinENE > 0 && Sol9 < INICIO.AssasinENE)
                 {
                     Sol9++;
-                    GameObject objeto64 = GameObject.Instantiate(SoldadoENE[9], gameObject.transform.position, rot);
-                    objeto64.SetActive(true);
-                    objeto64.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
+                    GameObject soldado = GameObject.Instantiate(SoldadoENE[9], gameObject.transform.position, rot);
+                    soldado.SetActive(true);
+                    soldado.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
                     TiempoGenerado = 0;
                 }
                 if (INICIO.Mago2ENE > 0 && Sol10 < INICIO.Mago2ENE)
                 {
                     Sol10++;
-                    GameObject objeto65 = GameObject.Instantiate(SoldadoENE[10], gameObject.transform.position, rot);
-                    objeto65.SetActive(true);
-                    objeto65.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
+                    GameObject soldado = GameObject.Instantiate(SoldadoENE[10], gameObject.transform.position, rot);
+                    soldado.SetActive(true);
+                    soldado.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, UnityEngine.Random.Range(-9, 9));
                     TiempoGenerado = 0;
                 }
                 if (INICIO.TitanENE > 0 && Sol12 < INICIO.TitanENE)
@@ -1489,30 +1489,30 @@ public class EnergiaConstruccion : MonoBehaviour
                     Sol12++;
                     if (INICIO.TitanOnENE == 0)
                     {
-                        GameObject objeto543 = GameObject.Instantiate(SoldadoENE[11], gameObject.transform.position, rot);
-                        objeto543.SetActive(true);
-                        objeto543.transform.Translate(-12, 0, UnityEngine.Random.Range(-9, 9));
+                        GameObject soldado = GameObject.Instantiate(SoldadoENE[11], gameObject.transform.position, rot);
+                        soldado.SetActive(true);
+                        soldado.transform.Translate(-12, 0, UnityEngine.Random.Range(-9, 9));
                         TiempoGenerado = 0;
                     }
                     if (INICIO.TitanOnENE == 1)
                     {
-                        GameObject objeto544 = GameObject.Instantiate(SoldadoENE[12], gameObject.transform.position, rot);
-                        objeto544.SetActive(true);
-                        objeto544.transform.Translate(-12, 0, UnityEngine.Random.Range(-9, 9));
+                        GameObject soldado = GameObject.Instantiate(SoldadoENE[12], gameObject.transform.position, rot);
+                        soldado.SetActive(true);
+                        soldado.transform.Translate(-12, 0, UnityEngine.Random.Range(-9, 9));
                         TiempoGenerado = 0;
                     }
                     if (INICIO.TitanOnENE == 2)
                     {
-                        GameObject objeto546 = GameObject.Instantiate(SoldadoENE[13], gameObject.transform.position, rot);
-                        objeto546.SetActive(true);
-                        objeto546.transform.Translate(-12, 0, UnityEngine.Random.Range(-9, 9));
+                        GameObject soldado = GameObject.Instantiate(SoldadoENE[13], gameObject.transform.position, rot);
+                        soldado.SetActive(true);
+                        soldado.transform.Translate(-12, 0, UnityEngine.Random.Range(-9, 9));
                         TiempoGenerado = 0;
                     }
                     if (INICIO.TitanOnENE == 3)
                     {
-                        GameObject objeto547 = GameObject.Instantiate(SoldadoENE[14], gameObject.transform.position, rot);
-                        objeto547.SetActive(true);
-                        objeto547.transform.Translate(-12, 0, UnityEngine.Random.Range(-9, 9));
+                        GameObject soldado = GameObject.Instantiate(SoldadoENE[14], gameObject.transform.position, rot);
+                        soldado.SetActive(true);
+                        soldado.transform.Translate(-12, 0, UnityEngine.Random.Range(-9, 9));
                         TiempoGenerado = 0;
                     }
                 }
@@ -1521,26 +1521,26 @@ public class EnergiaConstruccion : MonoBehaviour
             {
                 // Maximus is the exclusive upper bound, so SoldadoENE must hold at least Maximus
                 // prefabs. Higher levels unlock later entries.
-                GameObject objeto4 = GameObject.Instantiate(SoldadoENE[UnityEngine.Random.Range(0, Maximus)], gameObject.transform.position, rot);
+                GameObject soldado = GameObject.Instantiate(SoldadoENE[UnityEngine.Random.Range(0, Maximus)], gameObject.transform.position, rot);
                 // Random.Range(1, 5) is drawn again for each test, so the four sides are not
                 // equally likely. The chances are 1/4, 3/16, 9/64 and 27/64, the last for the -12
                 // x offset. The int Random.Range excludes its upper bound, so Range(-9, 9) gives
                 // -9 to 8.
                 if (UnityEngine.Random.Range(1, 5) == 1)
                 {
-                    objeto4.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, -12);
+                    soldado.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, -12);
                 }
                 else if (UnityEngine.Random.Range(1, 5) == 2)
                 {
-                    objeto4.transform.Translate(12, 0, UnityEngine.Random.Range(-9, 9));
+                    soldado.transform.Translate(12, 0, UnityEngine.Random.Range(-9, 9));
                 }
                 else if (UnityEngine.Random.Range(1, 5) == 3)
                 {
-                    objeto4.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, 12);
+                    soldado.transform.Translate(UnityEngine.Random.Range(-9, 9), 0, 12);
                 }
                 else
                 {
-                    objeto4.transform.Translate(-12, 0, UnityEngine.Random.Range(-9, 9));
+                    soldado.transform.Translate(-12, 0, UnityEngine.Random.Range(-9, 9));
                 }
             }
             // Counted once per cycle, however many units the battle branch created in that cycle.

@@ -549,9 +549,9 @@ public class ToquGene : MonoBehaviour
 	{
 		// The count is copied before the loop, because each Bola call decrements INICIO.Arqueros.
 		// Looping on the live value would spawn only about half the stock.
-		int z2 = INICIO.Arqueros ;
+		int cantidad = INICIO.Arqueros ;
 		
-		for ( int i = 0; i < z2; ++ i )
+		for ( int i = 0; i < cantidad; ++ i )
 		{
 			if (INICIO.RAZA == 1) Objet =  1;
 			if (INICIO.RAZA == 2) Objet =  19;
@@ -567,9 +567,9 @@ public class ToquGene : MonoBehaviour
 	
 	public  virtual void  AllMago1 (  )
 	{
-		int z2 = INICIO.Mago1 ;
+		int cantidad = INICIO.Mago1 ;
 		
-		for ( int i = 0; i < z2; ++ i )
+		for ( int i = 0; i < cantidad; ++ i )
 		{
 			Objet =  2;
 			
@@ -582,9 +582,9 @@ public class ToquGene : MonoBehaviour
 	
 	public  virtual void  AllMago2 (  )
 	{
-		int z2 = INICIO.Mago2 ;
+		int cantidad = INICIO.Mago2 ;
 		
-		for ( int i = 0; i < z2; ++ i )
+		for ( int i = 0; i < cantidad; ++ i )
 		{
 			Objet =  3;
 			
@@ -597,9 +597,9 @@ public class ToquGene : MonoBehaviour
 	
 	public  virtual void  AllGuerreros (  )
 	{
-		int z2 = INICIO.Guerreros ;
+		int cantidad = INICIO.Guerreros ;
 		
-		for ( int i = 0; i < z2; ++ i )
+		for ( int i = 0; i < cantidad; ++ i )
 		{
 			// Checks run in a different race order than aGuerrero, but the indexes are the same.
 			if (INICIO.RAZA == 1) Objet =  4;
@@ -616,9 +616,9 @@ public class ToquGene : MonoBehaviour
 	
 	public  virtual void  AllPikeros (  )
 	{
-		int z2 = INICIO.Pikeros ;
+		int cantidad = INICIO.Pikeros ;
 		
-		for ( int i = 0; i < z2; ++ i )
+		for ( int i = 0; i < cantidad; ++ i )
 		{
 			if (INICIO.RAZA == 1) Objet =  5;
 			if (INICIO.RAZA == 2) Objet =  22;
@@ -634,9 +634,9 @@ public class ToquGene : MonoBehaviour
 	
 	public  virtual void  AllAssasin (  )
 	{
-		int z2 = INICIO.Assasin ;
+		int cantidad = INICIO.Assasin ;
 		
-		for ( int i = 0; i < z2; ++ i )
+		for ( int i = 0; i < cantidad; ++ i )
 		{
 			if (INICIO.RAZA == 1) Objet =  6;
 			if (INICIO.RAZA == 2) Objet =  21;
@@ -652,9 +652,9 @@ public class ToquGene : MonoBehaviour
 	
 	public  virtual void  AllCaballero (  )
 	{
-		int z2 = INICIO.Caballero ;
+		int cantidad = INICIO.Caballero ;
 		
-		for ( int i = 0; i < z2; ++ i )
+		for ( int i = 0; i < cantidad; ++ i )
 		{
 			if (INICIO.RAZA == 1) Objet =  7;
 			if (INICIO.RAZA == 2) Objet =  23;
@@ -670,9 +670,9 @@ public class ToquGene : MonoBehaviour
 	
 	public  virtual void  AllCaballero2 (  )
 	{
-		int z2 = INICIO.Caballero2 ;
+		int cantidad = INICIO.Caballero2 ;
 		
-		for ( int i = 0; i < z2; ++ i )
+		for ( int i = 0; i < cantidad; ++ i )
 		{
 			if (INICIO.RAZA == 1) Objet =  8;
 			if (INICIO.RAZA == 2) Objet =  24;
@@ -688,9 +688,9 @@ public class ToquGene : MonoBehaviour
 	
 	public  virtual void  AllCatapulta (  )
 	{
-		int z2 = INICIO.Catapulta ;
+		int cantidad = INICIO.Catapulta ;
 		
-		for ( int i = 0; i < z2; ++ i )
+		for ( int i = 0; i < cantidad; ++ i )
 		{
 			Objet =  11;
 			
@@ -703,9 +703,9 @@ public class ToquGene : MonoBehaviour
 	
 	public  virtual void  AllCannon (  )
 	{
-		int z2 = INICIO.Cannon ;
+		int cantidad = INICIO.Cannon ;
 		
-		for ( int i = 0; i < z2; ++ i )
+		for ( int i = 0; i < cantidad; ++ i )
 		{
 			Objet =  13;
 			
@@ -718,9 +718,9 @@ public class ToquGene : MonoBehaviour
 	
 	public  virtual void  AllHorse (  )
 	{
-		int z2 = INICIO.Horse ;
+		int cantidad = INICIO.Horse ;
 		
-		for ( int i = 0; i < z2; ++ i )
+		for ( int i = 0; i < cantidad; ++ i )
 		{
 			Objet =  14;
 			
@@ -735,9 +735,9 @@ public class ToquGene : MonoBehaviour
 	{
 		// Bola zeroes Titan on the first pass. Later passes destroy the clone they instantiate
 		// without placing it.
-		int z2 = INICIO.Titan ;
+		int cantidad = INICIO.Titan ;
 		
-		for ( int i = 0; i < z2; ++ i )
+		for ( int i = 0; i < cantidad; ++ i )
 		{
 			Objet =  15+INICIO.RAZA-1;
 			
