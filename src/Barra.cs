@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class Barra : MonoBehaviour
@@ -24,7 +23,7 @@ public class Barra : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!RuntimeServices.EqualityOperator(INICIO.@async, null))
+		if (INICIO.@async != null)
 		{
 			// The background is hidden from 0.99 on, since async progress can stop short of 1
 			// while scene activation is held back.

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class Barreo : MonoBehaviour
@@ -21,7 +20,7 @@ public class Barreo : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!RuntimeServices.EqualityOperator(INICIO.@async, null))
+		if (INICIO.@async != null)
 		{
 			UnityEngine.Vector3 scale = this.transform.localScale;
 			scale.x = INICIO.@async.progress;

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
@@ -74,11 +73,11 @@ public class CreaLista : MonoBehaviour
 		{
 			// Temp.txt is deleted right after reading, so the list is parsed once per download;
 			// line 0 is skipped and the remaining lines are joined with no separator.
-			string[] array = File.ReadAllLines(RuntimeServices.op_Addition(Application.persistentDataPath, "/Temp.txt"));
-			File.Delete(RuntimeServices.op_Addition(Application.persistentDataPath, "/Temp.txt"));
+			string[] array = File.ReadAllLines(Application.persistentDataPath + "/Temp.txt");
+			File.Delete(Application.persistentDataPath + "/Temp.txt");
 			for (int i = 1; i < array.Length; i++)
 			{
-				Listados = RuntimeServices.op_Addition(Listados, array[i]);
+				Listados = Listados + array[i];
 			}
 			// Arrays are sized to the line count, one record per line; more records than lines
 			// would overflow them.
@@ -139,7 +138,7 @@ public class CreaLista : MonoBehaviour
 					continue;
 				}
 				Decimales += 1E-05f;
-				Puntos[k] = RuntimeServices.op_Addition(float.Parse(PuntoDobles[k]) + Decimales, string.Empty);
+				Puntos[k] = float.Parse(PuntoDobles[k]) + Decimales + string.Empty;
 				k = 0;
 				l = 0;
 			}
@@ -216,7 +215,7 @@ public class CreaLista : MonoBehaviour
 			{
 				// Records are matched to sorted slots by comparing score text, which relies on the
 				// offsets making scores unique.
-				if (Puntos[i] == RuntimeServices.op_Addition(Punto[j], string.Empty))
+				if (Puntos[i] == Punto[j] + string.Empty)
 				{
 					Players[j] = Player[i];
 					Flags[j] = int.Parse(FLAGS[i]);
@@ -260,7 +259,7 @@ public class CreaLista : MonoBehaviour
 				ESP = false;
 				yield break;
 			}
-			INI.ScoreList = RuntimeServices.op_Addition(Punto[indice], string.Empty);
+			INI.ScoreList = Punto[indice] + string.Empty;
 			INICIO.Elementos += 1;
 			INI.PlayersList = Players[indice];
 			INI.Cambia2++;

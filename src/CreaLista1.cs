@@ -76,13 +76,13 @@ public class CreaLista1 : MonoBehaviour
 	{
 		if (((TextMesh)GetComponent(typeof(TextMesh))).text != "Nada" && Ana != true)
 		{
-			string[] array = File.ReadAllLines(RuntimeServices.op_Addition(Application.persistentDataPath, "/Temp.txt"));
+			string[] array = File.ReadAllLines(Application.persistentDataPath + "/Temp.txt");
 			for (int i = 1; i < array.Length; i++)
 			{
 				// Only lines ending in "&" are kept, so every record here has flag "1".
 				if (array[i].Substring(array[i].Length - 1, 1) == "&")
 				{
-					Listados = RuntimeServices.op_Addition(Listados, array[i]);
+					Listados = Listados + array[i];
 				}
 			}
 			Punto = new double[array.Length];
@@ -133,7 +133,7 @@ public class CreaLista1 : MonoBehaviour
 		for (int k = 0; k < Cambia; k++)
 		{
 			Decimales += 1E-05f;
-			Puntos[k] = RuntimeServices.op_Addition(double.Parse(Puntos[k]) + Decimales, string.Empty);
+			Puntos[k] = double.Parse(Puntos[k]) + Decimales + string.Empty;
 		}
 		for (int l = 0; l < Listados.Length; l++)
 		{
@@ -198,7 +198,7 @@ public class CreaLista1 : MonoBehaviour
 			for (int j = 0; j < Cambia; j++)
 			{
 				// Besides matching score text, a record with a null score is skipped.
-				if (Puntos[i] != null && !RuntimeServices.EqualityOperator(Flags[j], null) && Puntos[i] == RuntimeServices.op_Addition(Punto[j], string.Empty))
+				if (Puntos[i] != null && !RuntimeServices.EqualityOperator(Flags[j], null) && Puntos[i] == Punto[j] + string.Empty)
 				{
 					Players[j] = Player[i];
 					Flags[j] = int.Parse(FLAGS[i]);
@@ -241,7 +241,7 @@ public class CreaLista1 : MonoBehaviour
 				ESP = false;
 				yield break;
 			}
-			INI.ScoreList = RuntimeServices.op_Addition(Punto[indice], string.Empty);
+			INI.ScoreList = Punto[indice] + string.Empty;
 			INICIO.Elementos += 1;
 			INI.PlayersList = Players[indice];
 			INI.Cambia2++;

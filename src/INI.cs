@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
@@ -60,7 +59,7 @@ public class INI : MonoBehaviour
 	public virtual void Update()
 	{
 		// MiPuntosON is replaced by a random number every frame.
-		MiPuntosON = RuntimeServices.op_Addition(UnityEngine.Random.Range(0, 1231233), string.Empty);
+		MiPuntosON = UnityEngine.Random.Range(0, 1231233) + string.Empty;
 	}
 
 	public virtual void Uptated()
@@ -79,10 +78,10 @@ public class INI : MonoBehaviour
 	{
 		MiPlayerON = null;
 		MiPuntosON = "0";
-		if (Directory.Exists(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1")))
+		if (Directory.Exists(Application.persistentDataPath + "/Pmaore1"))
 		{
-			File.Delete(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1/Pmaore1.sys"));
-			Directory.Delete(RuntimeServices.op_Addition(Application.persistentDataPath, "/Pmaore1"), true);
+			File.Delete(Application.persistentDataPath + "/Pmaore1/Pmaore1.sys");
+			Directory.Delete(Application.persistentDataPath + "/Pmaore1", true);
 		}
 		Application.LoadLevel("0");
 	}

@@ -1242,7 +1242,7 @@ if (BtnCiudadela != null)
 	Ciudadela.SetActive(CIUDADELA);
 	BtnCiudadela.SetActive(!CIUDADELA);
 }
-((UnityEngine.UI.Text)Alma.GetComponent(typeof(UnityEngine.UI.Text))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(AlmacenGeneral, string.Empty);
+((UnityEngine.UI.Text)Alma.GetComponent(typeof(UnityEngine.UI.Text))).text = AlmacenGeneral + string.Empty;
 GOLD.GetComponent<UnityEngine.UI.Text>().text = Gold.ToString();
 WOOD.GetComponent<UnityEngine.UI.Text>().text = Wood.ToString();
 IRON.GetComponent<UnityEngine.UI.Text>().text = Iron.ToString();

@@ -13,6 +13,6 @@ public class Liga : UnityEngine.MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		((UnityEngine.UI.Text)this.GetComponent(typeof(UnityEngine.UI.Text))).text = global::Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, INICIO.LIGA);
+		((UnityEngine.UI.Text)this.GetComponent(typeof(UnityEngine.UI.Text))).text = string.Empty + INICIO.LIGA;
 	}
 }

@@ -46,9 +46,9 @@ public class PuntoCPlayerRANK : UnityEngine.MonoBehaviour
             System.IO.Directory.CreateDirectory(Ruta);
         // The file name carries player, score and flag, for example "{P1@120$3}&". A new score
         // therefore writes a new file rather than overwriting the old one.
-        path = ("{" + Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.MiPlayerON, "@") +
-                Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.Puntos, "$") +
-                Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.FLAG, "}&"));
+        path = ("{" + INICIO.MiPlayerON + "@" +
+                INICIO.Puntos + "$" +
+                INICIO.FLAG + "}&");
         // Set before writing, so the saved SERVER value is always True.
         INICIO.SERVER = true;
         // PositionMap is copied here because the file writes PositionMap.X and Y, not
@@ -60,42 +60,42 @@ public class PuntoCPlayerRANK : UnityEngine.MonoBehaviour
         // File layout: an empty first line, 34 filler lines drawn from INICIO.a (indices 0 to 37,
         // so it needs at least 38 entries), then NIVEL and each value on its own line. Any reader
         // must follow this exact order.
-        System.IO.File.WriteAllText(Boo.Lang.Runtime.RuntimeServices.op_Addition(Ruta, path),
-            Boo.Lang.Runtime.RuntimeServices.op_Addition("\n", INICIO.a[UnityEngine.Random.Range(0, 38)]) + "\n" +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)], "\n") +
-            Boo.Lang.Runtime.RuntimeServices.op_Addition(INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n",
-                INICIO.NIVEL) + "\n" + INICIO.Gold + "\n" + INICIO.Wood + "\n" + INICIO.Iron + "\n" + INICIO.Baya +
+        System.IO.File.WriteAllText(Ruta + path,
+            "\n" + INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+            INICIO.a[UnityEngine.Random.Range(0, 38)] + "\n" +
+                INICIO.NIVEL + "\n" + INICIO.Gold + "\n" + INICIO.Wood + "\n" + INICIO.Iron + "\n" + INICIO.Baya +
             "\n" + INICIO.Population + "\n" + INICIO.Sword + "\n" + INICIO.Arrow + "\n" + INICIO.Shield + "\n" +
             INICIO.Arqueros + "\n" + INICIO.Mago1 + "\n" + INICIO.Mago2 + "\n" + INICIO.Guerreros + "\n" +
             INICIO.Pikeros + "\n" + INICIO.Assasin + "\n" + INICIO.Caballero + "\n" + INICIO.Caballero2 + "\n" +
