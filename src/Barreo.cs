@@ -12,7 +12,7 @@ public class Barreo : MonoBehaviour
 	public virtual void Start()
 	{
 		// Same reset as Barra: a load started before this Start runs will not be shown.
-		INICIO.@async = null;
+		INICIO.async = null;
 		UnityEngine.Vector3 scale = this.transform.localScale;
 		scale.x = 0f;
 		this.transform.localScale = scale;
@@ -20,10 +20,10 @@ public class Barreo : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (INICIO.@async != null)
+		if (INICIO.async != null)
 		{
 			UnityEngine.Vector3 scale = this.transform.localScale;
-			scale.x = INICIO.@async.progress;
+			scale.x = INICIO.async.progress;
 			this.transform.localScale = scale;
 		}
 	}

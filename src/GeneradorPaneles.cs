@@ -58,7 +58,7 @@ public class GeneradorPaneles : MonoBehaviour
 	{
 		// A short wait runs before the scene named in casta starts loading.
 		yield return new WaitForSeconds(0.1f);
-		INICIO.@async = Application.LoadLevelAsync(casta);
+		INICIO.async = Application.LoadLevelAsync(casta);
 	}
 
 	public virtual void Main()
