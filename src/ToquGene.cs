@@ -225,29 +225,26 @@ public class ToquGene : MonoBehaviour
 			
 			GameObject Gene = Instantiate(Objetivo[Objet-1], gameObject.transform.position, rot);
 			
-			if (GeneradorPlayers != null) {
+			// Must list the same index groups as the per-type blocks below. An index missing
+			// here is instantiated, never placed or activated, and destroyed below.
+			if ((  Objet == 1 || Objet == 19 || Objet == 28 || Objet == 37 ) && INICIO.Arqueros > 0 || (Objet == 2 && INICIO.Mago1 > 0 ) || (Objet == 3 && INICIO.Mago2 > 0 ) || ( ( Objet == 4  || Objet == 20 || Objet == 29 || Objet == 38 ) && INICIO.Guerreros > 0 ) || ( ( Objet == 5 || Objet == 22 || Objet == 31 || Objet == 40 ) && INICIO.Pikeros > 0 ) || ( ( Objet == 6 || Objet == 21 || Objet == 30 || Objet == 39 ) && INICIO.Assasin > 0 ) || ( ( Objet == 7 || Objet == 23 || Objet == 32 || Objet == 41 ) && INICIO.Caballero > 0 ) || ( ( Objet == 8 || Objet == 24 || Objet == 33 || Objet == 42) && INICIO.Caballero2 > 0 ) || ( ( Objet == 9 || Objet == 25 || Objet == 34 || Objet == 43) && INICIO.Minero > 0 ) || ( ( Objet == 10 || Objet == 26 || Objet == 35 || Objet == 44) && INICIO.Carpintero > 0 ) || ( Objet == 11 && INICIO.Catapulta > 0 ) || ( ( Objet == 12 || Objet == 27 || Objet == 36 || Objet == 45) && INICIO.Recolector > 0 ) || (Objet == 13 && INICIO.Cannon > 0) || (Objet == 14 && INICIO.Horse > 0) || ( Objet == 15+INICIO.RAZA-1 && INICIO.Titan > 0) ) {
 				
-				// Must list the same index groups as the per-type blocks below. An index missing
-				// here is instantiated but never placed or activated.
-				if ((  Objet == 1 || Objet == 19 || Objet == 28 || Objet == 37 ) && INICIO.Arqueros > 0 || (Objet == 2 && INICIO.Mago1 > 0 ) || (Objet == 3 && INICIO.Mago2 > 0 ) || ( ( Objet == 4  || Objet == 20 || Objet == 29 || Objet == 38 ) && INICIO.Guerreros > 0 ) || ( ( Objet == 5 || Objet == 22 || Objet == 31 || Objet == 40 ) && INICIO.Pikeros > 0 ) || ( ( Objet == 6 || Objet == 21 || Objet == 30 || Objet == 39 ) && INICIO.Assasin > 0 ) || ( ( Objet == 7 || Objet == 23 || Objet == 32 || Objet == 41 ) && INICIO.Caballero > 0 ) || ( ( Objet == 8 || Objet == 24 || Objet == 33 || Objet == 42) && INICIO.Caballero2 > 0 ) || ( ( Objet == 9 || Objet == 25 || Objet == 34 || Objet == 43) && INICIO.Minero > 0 ) || ( ( Objet == 10 || Objet == 26 || Objet == 35 || Objet == 44) && INICIO.Carpintero > 0 ) || ( Objet == 11 && INICIO.Catapulta > 0 ) || ( ( Objet == 12 || Objet == 27 || Objet == 36 || Objet == 45) && INICIO.Recolector > 0 ) || (Objet == 13 && INICIO.Cannon > 0) || (Objet == 14 && INICIO.Horse > 0) || ( Objet == 15+INICIO.RAZA-1 && INICIO.Titan > 0) ) {
+				// The titan index is recomputed from RAZA; it must match the value aTitan
+				// used.
+				if (Objet == 15+INICIO.RAZA-1) Gene.transform.position =  GeneradorTitan.position;
+				else
+				{
+					Gene.transform.position =  GeneradorPlayers.position;
 					
-					// The titan index is recomputed from RAZA; it must match the value aTitan
-					// used.
-					if (Objet == 15+INICIO.RAZA-1) Gene.transform.position =  GeneradorTitan.position;
-					else
-					{
-						Gene.transform.position =  GeneradorPlayers.position;
-						
-						// GRUPOS picks the side of the rally point. Units go 12 units out along
-						// local z or x and spread randomly across -9..8 on the other axis, because
-						// the int overload of Random.Range excludes the max.
-						if (INICIO.GRUPOS  ==  1) Gene.transform.Translate( Random.Range(-9,9) , 0 , -12);
-						if (INICIO.GRUPOS  ==  2) Gene.transform.Translate( 12 , 0 , Random.Range(-9,9));
-						if (INICIO.GRUPOS  ==  3) Gene.transform.Translate( Random.Range(-9,9) , 0 , 12);
-						if (INICIO.GRUPOS  ==  4) Gene.transform.Translate( -12 , 0 , Random.Range(-9,9));
-					}
-					Gene.SetActive(true);
+					// GRUPOS picks the side of the rally point. Units go 12 units out along
+					// local z or x and spread randomly across -9..8 on the other axis, because
+					// the int overload of Random.Range excludes the max.
+					if (INICIO.GRUPOS  ==  1) Gene.transform.Translate( Random.Range(-9,9) , 0 , -12);
+					if (INICIO.GRUPOS  ==  2) Gene.transform.Translate( 12 , 0 , Random.Range(-9,9));
+					if (INICIO.GRUPOS  ==  3) Gene.transform.Translate( Random.Range(-9,9) , 0 , 12);
+					if (INICIO.GRUPOS  ==  4) Gene.transform.Translate( -12 , 0 , Random.Range(-9,9));
 				}
+				Gene.SetActive(true);
 			}
 			if (!Gene.activeSelf) Destroy(Gene);
 			
